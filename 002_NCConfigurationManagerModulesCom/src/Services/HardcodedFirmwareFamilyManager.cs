@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using NCConfigurationManager.Modules.Common.Models;
+using NurseCallDeviceDriverDefinitionLib.Models.Definition;
+
+namespace NCConfigurationManager.Modules.Common.Services
+{
+    public class HardCodedFirmwareFamilyManager : IFirmwareFamilyManager
+    {
+        /// <summary>
+        /// Lists every family that can be chosen; FamillyType7 is declared but never returned by
+        /// either list.
+        /// </summary>
+        public FirmwareFamilySet LoadFamilies()
+        {
+            return new FirmwareFamilySet(new List<FirmwareFamily>
+            {
+                FamillyType3,
+                FamillyType4,
+                FamillyType5,
+                FamillyType6,
+                FamillyType8,
+                FamillyType9,
+                FamillyType10,
+            });
+        }
+
+        /// <summary>
+        /// Same as LoadFamilies but without FamillyType6, so type 6 cannot be picked for a batch.
+        /// </summary>
+        public FirmwareFamilySet LoadFamiliesAvailableForBatch()
+        {
+            return new FirmwareFamilySet(new List<FirmwareFamily>
+            {
+                FamillyType3,
+                FamillyType4,
+                FamillyType5,
+                FamillyType8,
+                FamillyType9,
+                FamillyType10,
+            });
+        }
+
+        /// <summary>
+        /// These are static, so both lists share the same FirmwareFamily instances, and reference
+        /// comparisons between the sets hold.
+        /// </summary>
+        private static readonly FirmwareFamily FamillyType3 = new FirmwareFamily(FirmwareFamilyEnum.FirmwareFamilyType3, (ProductsEnum)262);
+        private static readonly FirmwareFamily FamillyType4 = new FirmwareFamily(FirmwareFamilyEnum.FirmwareFamilyType4, (ProductsEnum)4112);
+        private static readonly FirmwareFamily FamillyType5 = new FirmwareFamily(FirmwareFamilyEnum.FirmwareFamilyType5, (ProductsEnum)3584);
+        private static readonly FirmwareFamily FamillyType6 = new FirmwareFamily(FirmwareFamilyEnum.FirmwareFamilyType6, (ProductsEnum)1);
+        private static readonly FirmwareFamily FamillyType7 = new FirmwareFamily(FirmwareFamilyEnum.FirmwareFamilyType7, (ProductsEnum)136);
+        private static readonly FirmwareFamily FamillyType8 = new FirmwareFamily(FirmwareFamilyEnum.FirmwareFamilyType8, (ProductsEnum)96);
+        private static readonly FirmwareFamily FamillyType9 = new FirmwareFamily(FirmwareFamilyEnum.FirmwareFamilyType9, (ProductsEnum)8);
+        private static readonly FirmwareFamily FamillyType10 = new FirmwareFamily(FirmwareFamilyEnum.FirmwareFamilyType10, (ProductsEnum)128);
+    }
+}

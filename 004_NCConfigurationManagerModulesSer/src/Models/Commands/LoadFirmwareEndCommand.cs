@@ -1,0 +1,11 @@
+using NCConfigurationManager.Modules.SerialCommunication.Services;
+
+namespace NCConfigurationManager.Modules.SerialCommunication.Models.Commands
+{
+    public class LoadFirmwareEndCommand : RD2SCommand
+    {
+        public LoadFirmwareEndCommand(IRD2SProgrammer programmer) : base(programmer, "ldfw", 10000, 0, "e")
+        {
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using NurseCallDeviceDriverDefinitionLib.Models.User;
+using static NurseCallDeviceDriverDefinitionLib.Models.Definition.ProductsDefaultValues;
+
+namespace NurseCallDeviceDriverDefinitionLib.Models.Definition
+{
+    /// <summary>
+    /// FwDefaultValue is the firmware factory value; ProductsValues may override it for individual
+    /// models.
+    /// </summary>
+    public class ParameterDefaultValue
+    {
+        public uint FwDefaultValue { get; set; }
+        public string Description { get; set; }
+        public ProductsDefaultValues ProductsValues { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace NurseCallDeviceDriverDefinitionLib
+{
+    public static class NurseCallDeviceDriver
+    {
+        /// <summary>
+        /// Fixed value, so any Cmi built from it passes IsCmiValid.
+        /// </summary>
+        public static short GetCmi()
+        {
+            return 4;
+        }
+    }
+}
