@@ -1,6 +1,6 @@
 namespace NurseCallDeviceDriverDefinitionLib
 {
-    public static class NurseCallDeviceDriver
+    public static partial class NurseCallDeviceDriver
     {
         /// <summary>
         /// Fixed value, so any Cmi built from it passes IsCmiValid.

@@ -1,4 +1,3 @@
-using NurseCallDeviceDriverDefinitionLib.Models.User;
 using static NurseCallDeviceDriverDefinitionLib.Models.Definition.ProductsDefaultValues;
 
 namespace NurseCallDeviceDriverDefinitionLib.Models.Definition

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using NurseCallDeviceDriverDefinitionLib.Models.User;
 using System;
 using System.Collections.Generic;
 using static NurseCallDeviceDriverDefinitionLib.Models.Definition.ProductsDefaultValues;
@@ -68,7 +67,7 @@ namespace NurseCallDeviceDriverDefinitionLib.Models.Definition
         }
 
         /// <summary>
-        /// True only when the per-model JSON gives this product a Default or Special entry; a
+        /// True only when the per-model JSON gives this product a Fixed or Generated entry; a
         /// missing entry counts as Same, so the firmware value applies.
         /// </summary>
         public bool HasDifferentDefaultValue(ProductsEnum product)
@@ -91,8 +90,8 @@ namespace NurseCallDeviceDriverDefinitionLib.Models.Definition
                         // Use fw default value
                         break;
 
-                    case DefaultValuesTypeEnum.Default:
-                    case DefaultValuesTypeEnum.Special:
+                    case DefaultValuesTypeEnum.Fixed:
+                    case DefaultValuesTypeEnum.Generated:
                         isFwValue = false;
                         break;
                 }
@@ -102,7 +101,7 @@ namespace NurseCallDeviceDriverDefinitionLib.Models.Definition
         }
 
         /// <summary>
-        /// Resolution order: a Default or Special entry for the product, then the plain
+        /// Resolution order: a Fixed or Generated entry for the product, then the plain
         /// DefaultValue variable. With no DefaultValueByProducts variable at all, value stays null
         /// and the result is false, even if DefaultValue exists.
         /// </summary>
@@ -127,10 +126,10 @@ namespace NurseCallDeviceDriverDefinitionLib.Models.Definition
                         // Use fw default value
                         break;
 
-                    case DefaultValuesTypeEnum.Default:
-                    case DefaultValuesTypeEnum.Special:
+                    case DefaultValuesTypeEnum.Fixed:
+                    case DefaultValuesTypeEnum.Generated:
                         isFwValue = false;
-                        // A Default or Special entry with a null Value leaves value null, so the
+                        // A Fixed or Generated entry with a null Value leaves value null, so the
                         // conversion fails instead of falling back to the firmware value.
                         value = defaultValue.Value?.ToString();
                         break;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using NurseCallDeviceDriverDefinitionLib.Models.User;
 
 namespace NurseCallDeviceDriverDefinitionLib.Models.Definition
 {
