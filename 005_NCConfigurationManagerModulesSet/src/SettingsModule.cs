@@ -7,6 +7,8 @@ namespace NCConfigurationManager.Modules.Settings
     /// <inheritdoc/>
     public class SettingsModule : IModule
     {
+        public const string ModuleName = nameof(SettingsModule);
+
         /// <inheritdoc/>
         public void OnInitialized(IContainerProvider containerProvider)
         {

@@ -1,0 +1,45 @@
+using System.Configuration;
+using NCConfigurationManager.Modules.Settings.Models;
+using NCConfigurationManager.Modules.Settings.Models.Exceptions;
+using NCConfigurationManager.Modules.Settings.Services;
+using Xunit;
+
+namespace NCConfigurationManager.Tests
+{
+    public class SettingsServiceTests
+    {
+        private sealed class UserSettings : ApplicationSettingsBase
+        {
+            [UserScopedSetting]
+            [DefaultSettingValue("en")]
+            public string Language => (string)this["Language"];
+        }
+
+        private static SettingsService CreateService()
+        {
+            var service = new SettingsService();
+            service.RegisterSource(new ApplicationSettingsSource(new UserSettings()));
+            return service;
+        }
+
+        [Fact]
+        public void UserSettingIsReadAndChanged()
+        {
+            var service = CreateService();
+
+            Assert.Equal("en", service.GetSetting<string>(SettingScope.User, "Language"));
+            service.SetSetting(SettingScope.User, "Language", "fr");
+            Assert.Equal("fr", service.GetSetting<string>(SettingScope.User, "Language"));
+        }
+
+        [Fact]
+        public void UnknownSettingIsNotFound()
+        {
+            var service = CreateService();
+
+            var exception = Assert.Throws<SettingNotFoundException>(() => service.GetSetting<string>(SettingScope.User, "Colour"));
+            Assert.Equal("Colour", exception.SettingName);
+            Assert.Throws<SettingNotFoundException>(() => service.GetSetting<int>(SettingScope.User, "Language"));
+        }
+    }
+}
