@@ -7,6 +7,8 @@ namespace NCConfigurationManager.Modules.Common
 {
     public class CommonModule : IModule
     {
+        public const string ModuleName = nameof(CommonModule);
+
         public void OnInitialized(IContainerProvider containerProvider)
         {
         }

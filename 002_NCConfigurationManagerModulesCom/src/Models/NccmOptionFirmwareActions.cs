@@ -35,11 +35,11 @@ namespace NCConfigurationManager.Modules.Common.Models
             switch (option)
             {
                 case Option.TransformFakeFirmwareFamilyS87L:
-                    _currentFirmwareInfo.FirmwareFamily = (int)FirmwareFamilyEnum.HMI_S87L;
+                    _currentFirmwareInfo.FirmwareFamily = (int)FirmwareFamilyEnum.FF9_S87L;
                     return true;
 
                 case Option.TransformFakeFirmwareFamilyB80A:
-                    _currentFirmwareInfo.FirmwareFamily = (int)FirmwareFamilyEnum.LE80_CFG;
+                    _currentFirmwareInfo.FirmwareFamily = (int)FirmwareFamilyEnum.FFA_B80A;
                     return true;
 
                 default:

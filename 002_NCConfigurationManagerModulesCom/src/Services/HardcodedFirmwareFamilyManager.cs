@@ -44,13 +44,13 @@ namespace NCConfigurationManager.Modules.Common.Services
         /// These are static, so both lists share the same FirmwareFamily instances, and reference
         /// comparisons between the sets hold.
         /// </summary>
-        private static readonly FirmwareFamily FamillyType3 = new FirmwareFamily(FirmwareFamilyEnum.FirmwareFamilyType3, (ProductsEnum)262);
-        private static readonly FirmwareFamily FamillyType4 = new FirmwareFamily(FirmwareFamilyEnum.FirmwareFamilyType4, (ProductsEnum)4112);
-        private static readonly FirmwareFamily FamillyType5 = new FirmwareFamily(FirmwareFamilyEnum.FirmwareFamilyType5, (ProductsEnum)3584);
-        private static readonly FirmwareFamily FamillyType6 = new FirmwareFamily(FirmwareFamilyEnum.FirmwareFamilyType6, (ProductsEnum)1);
-        private static readonly FirmwareFamily FamillyType7 = new FirmwareFamily(FirmwareFamilyEnum.FirmwareFamilyType7, (ProductsEnum)136);
-        private static readonly FirmwareFamily FamillyType8 = new FirmwareFamily(FirmwareFamilyEnum.FirmwareFamilyType8, (ProductsEnum)96);
-        private static readonly FirmwareFamily FamillyType9 = new FirmwareFamily(FirmwareFamilyEnum.FirmwareFamilyType9, (ProductsEnum)8);
-        private static readonly FirmwareFamily FamillyType10 = new FirmwareFamily(FirmwareFamilyEnum.FirmwareFamilyType10, (ProductsEnum)128);
+        private static readonly FirmwareFamily FamillyType3 = new FirmwareFamily(FirmwareFamilyEnum.FF3_S85_S87_B81, (ProductsEnum)262);
+        private static readonly FirmwareFamily FamillyType4 = new FirmwareFamily(FirmwareFamilyEnum.FF4_N86_N86_2R, (ProductsEnum)4112);
+        private static readonly FirmwareFamily FamillyType5 = new FirmwareFamily(FirmwareFamilyEnum.FF5_LE80_AP80_RE80, (ProductsEnum)3584);
+        private static readonly FirmwareFamily FamillyType6 = new FirmwareFamily(FirmwareFamilyEnum.FF6_PR80, (ProductsEnum)1);
+        private static readonly FirmwareFamily FamillyType7 = new FirmwareFamily(FirmwareFamilyEnum.FF7_S87_B80A, (ProductsEnum)136);
+        private static readonly FirmwareFamily FamillyType8 = new FirmwareFamily(FirmwareFamilyEnum.FF8_UPCBA_RAC80, (ProductsEnum)96);
+        private static readonly FirmwareFamily FamillyType9 = new FirmwareFamily(FirmwareFamilyEnum.FF9_S87L, (ProductsEnum)8);
+        private static readonly FirmwareFamily FamillyType10 = new FirmwareFamily(FirmwareFamilyEnum.FFA_B80A, (ProductsEnum)128);
     }
 }

@@ -56,9 +56,9 @@ namespace NCConfigurationManager.Modules.Common.Services
             // jobs.
             using (CsvWriter writer = GetWriter())
             {
-                // Format "u" gives a form such as 2024-03-05 14:07:09Z; the value is local time
-                // but still carries the Z suffix.
-                writer.WriteField(jobSet.CreationDateTime.ToLocalTime().ToString("u"));
+                // Format "u" gives a form such as 2024-03-05 14:07:09Z, a UTC time like the
+                // file's date.
+                writer.WriteField(jobSet.CreationDateTime.ToUniversalTime().ToString("u"));
                 writer.WriteField(_localizationService.GetText(jobSet.Name));
                 writer.WriteField(_localizationService.GetText(jobSet.Details));
                 writer.WriteField(_localizationService.GetText(jobSet.Details2));

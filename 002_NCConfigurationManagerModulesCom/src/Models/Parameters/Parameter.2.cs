@@ -82,7 +82,7 @@ namespace NCConfigurationManager.Modules.Common.Models.Parameters
         protected virtual void SetDefaultValue(ProductsEnum product)
         {
             T defaultValue = default(T);
-            Definition.TryGetDefaultValueForProduct<T>(product, out defaultValue);
+            Definition.TryGetDefaultValueForProduct<T>(product, ref defaultValue);
             DefaultValue = defaultValue;
         }
     }

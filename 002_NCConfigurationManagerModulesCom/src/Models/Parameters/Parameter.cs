@@ -85,7 +85,7 @@ namespace NCConfigurationManager.Modules.Common.Models.Parameters
             {
                 return new StringParameter(parameterDefinition, product);
             }
-            else if (parameterDefinition.Type == ParameterType.Bool)
+            else if (parameterDefinition.Type == ParameterType.Boolean)
             {
                 return new BooleanParameter(parameterDefinition, product);
             }

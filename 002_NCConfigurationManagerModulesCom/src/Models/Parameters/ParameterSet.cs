@@ -294,7 +294,7 @@ namespace NCConfigurationManager.Modules.Common.Models.Parameters
                         // Unknown ids become string parameters with no access rights, so the value
                         // survives the round trip. IsDefinitionFound marks them, which keeps them
                         // out of the write lists.
-                        def = new ParameterDefinition(item.Key, ParameterType.String, item.Key, ProductsParameterApplicabilityFlags.None, ParameterAccessRightsFlags.None, "{0}", "", null);
+                        def = new ParameterDefinition(item.Key, ParameterType.String, item.Key, ProductsParameterApplicabilityFlags.None, ParameterAccessRightsFlags.NoneEepromOnly, "{0}", "", null);
                     }
 
                     if (!product.HasValue || isMissingDefinition || def.IsCompatibleWith(product.Value))

@@ -43,7 +43,7 @@ namespace NCConfigurationManager.Modules.Common.Rules.Reflash
             bool CheckAgainstOldFirmwareFamily7BeforeSplit(FirmwareFamilyEnum famillyToCheck, ProductsEnum productType)
             {
                 if (IsProductCompatible(productType) &&
-                    _baseFirmwareFamily == FirmwareFamilyEnum.FirmwareFamilyType7 &&
+                    _baseFirmwareFamily == FirmwareFamilyEnum.FF7_S87_B80A &&
                     firmwareInfoFamily == famillyToCheck)
                 {
                     return true;
@@ -52,7 +52,7 @@ namespace NCConfigurationManager.Modules.Common.Rules.Reflash
 
                 if (_baseFirmwareFamily == famillyToCheck)
                 {
-                    return firmwareInfoFamily == FirmwareFamilyEnum.FirmwareFamilyType7;
+                    return firmwareInfoFamily == FirmwareFamilyEnum.FF7_S87_B80A;
                 }
                 return false;
             }
@@ -70,10 +70,10 @@ namespace NCConfigurationManager.Modules.Common.Rules.Reflash
             }
             
             return CheckAgainstOldFirmwareFamily7BeforeSplit(
-                       FirmwareFamilyEnum.FirmwareFamilyType9, 
+                       FirmwareFamilyEnum.FF9_S87L, 
                        ProductsEnum.S87L) || 
                    CheckAgainstOldFirmwareFamily7BeforeSplit(
-                       FirmwareFamilyEnum.FirmwareFamilyType10, 
+                       FirmwareFamilyEnum.FFA_B80A, 
                        ProductsEnum.B80A);
         }
     }

@@ -9,7 +9,7 @@ namespace NCConfigurationManager.Modules.Common.Rules.Reflash
 
         public FirmwareCompatibleWithPr80Rule()
         {
-            _pr80Family = FirmwareFamilyEnum.FirmwareFamilyType6;
+            _pr80Family = FirmwareFamilyEnum.FF6_PR80;
         }
 
         public bool IsCompatible(FirmwareInfo firmwareInfo)

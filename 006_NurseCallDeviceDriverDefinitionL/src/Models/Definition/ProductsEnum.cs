@@ -24,6 +24,11 @@ namespace NurseCallDeviceDriverDefinitionLib.Models.Definition
         LE80 = 512,
         AP80 = 1024,
         RE80 = 2048,
-        N86_2R = 4096
+        N86_2R = 4096,
+
+        /// <summary>
+        /// A product this program does not know; its bit is in no product mask.
+        /// </summary>
+        NotSupported = 0x80000000
     }
 }
