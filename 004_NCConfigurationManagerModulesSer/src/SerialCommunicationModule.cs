@@ -6,6 +6,8 @@ namespace NCConfigurationManager.Modules.SerialCommunication
 {
     public class SerialCommunicationModule: IModule
     {
+        public const string ModuleName = nameof(SerialCommunicationModule);
+
         public void OnInitialized(IContainerProvider containerProvider)
         {
         }

@@ -8,7 +8,10 @@ namespace NCConfigurationManager.Modules.SerialCommunication.Models.Commands
     public class FlashRD2SFirmwareCommand: RD2SAddressedOnlyCommand
     {
         private readonly uint _fileTotalBlockCount;
-        private readonly Regex _blockNumberRegex = new Regex("^b(?<blockNumber>[0-9]+)[\r\n]+$");
+        /// <summary>
+        /// A line that followed another one in the same read still starts with its "\n".
+        /// </summary>
+        private readonly Regex _blockNumberRegex = new Regex("^\n?b(?<blockNumber>[0-9]+)[\r\n]+$");
 
         /// <summary>
         /// The block count uses 128-byte blocks, the same size LoadFirmwareCommand sends, so that

@@ -1,4 +1,4 @@
-using NCConfigurationManager.Modules.ModuleSerialCommunication.Constants;
+using NCConfigurationManager.Modules.SerialCommunication.Constants;
 using NCConfigurationManager.Modules.SerialCommunication.Services;
 using System;
 using System.Threading.Tasks;

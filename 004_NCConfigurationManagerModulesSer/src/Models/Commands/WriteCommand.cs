@@ -1,4 +1,4 @@
-using NCConfigurationManager.Modules.ModuleSerialCommunication.Models.Responses;
+using NCConfigurationManager.Modules.SerialCommunication.Models.Responses;
 using NCConfigurationManager.Modules.SerialCommunication.Services;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -41,14 +41,19 @@ namespace NCConfigurationManager.Modules.SerialCommunication.Models.Commands
             OnProgressChanged(0.0);
             var remainingParameters = _allParameters;
             var match = _parametersRegex.Match(remainingParameters);
+            RD2SResponse? response = null;
             // Stops once nothing is left; a single parameter longer than the limit also ends the
             // loop without being sent.
             while (match.Success && match.Groups.Count > 1)
             {
                 var parametersToSend = match.Groups[1].Value;
                 _args = new string[] { _uid.ToString(), parametersToSend.TrimEnd(';') };
-                // Response keeps only the last chunk's reply.
-                Response = new RD2SWriteResponse(_programmer.SendCommand(Command, ExecutionMillisecondsTimeout));
+                // Response holds the replies of every chunk, with the first failing chunk's status,
+                // so no fail or unsup line is lost.
+                var chunkResponse = _programmer.SendCommand(Command, ExecutionMillisecondsTimeout);
+                var statusResponse = response != null && response.Status != RD2SResponseStatus.Ok ? response : chunkResponse;
+                response = new RD2SResponse(response?.Body + chunkResponse.Body, chunkResponse.UtcDateTime, statusResponse.Status, statusResponse.StatusCode);
+                Response = new RD2SWriteResponse(response);
                 WaitPostExecutionDelay();
                 remainingParameters = remainingParameters.Substring(parametersToSend.Length);
                 match = _parametersRegex.Match(remainingParameters);

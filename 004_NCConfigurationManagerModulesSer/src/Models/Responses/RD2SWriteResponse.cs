@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 
-namespace NCConfigurationManager.Modules.ModuleSerialCommunication.Models.Responses
+namespace NCConfigurationManager.Modules.SerialCommunication.Models.Responses
 {
     public class RD2SWriteResponse : RD2SResponse
     {

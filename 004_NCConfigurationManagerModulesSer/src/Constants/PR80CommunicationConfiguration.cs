@@ -1,4 +1,4 @@
-namespace NCConfigurationManager.Modules.ModuleSerialCommunication.Constants
+namespace NCConfigurationManager.Modules.SerialCommunication.Constants
 {
     public static class PR80CommunicationConfiguration
     {
