@@ -1,4 +1,4 @@
-using System.Configuration;
+using NCConfigurationManager.Modules.Gui.Properties;
 using NCConfigurationManager.Modules.Settings.Models;
 using NCConfigurationManager.Modules.Settings.Models.Exceptions;
 using NCConfigurationManager.Modules.Settings.Services;
@@ -8,17 +8,10 @@ namespace NCConfigurationManager.Tests
 {
     public class SettingsServiceTests
     {
-        private sealed class UserSettings : ApplicationSettingsBase
-        {
-            [UserScopedSetting]
-            [DefaultSettingValue("en")]
-            public string Language => (string)this["Language"];
-        }
-
         private static SettingsService CreateService()
         {
             var service = new SettingsService();
-            service.RegisterSource(new ApplicationSettingsSource(new UserSettings()));
+            service.RegisterSource(new ApplicationSettingsSource(Settings.Default));
             return service;
         }
 

@@ -14,10 +14,10 @@ namespace NCConfigurationManager.Modules.Gui.Extensions
         /// <returns>Translation key of the job status.</returns>
         public static string GetTranslationKey(this JobStatus status)
         {
-            // Idle maps to "JobStatus.Ready", not to a key named after the enum value.
+            // Each status maps to the key named after it.
             switch (status)
             {
-                case JobStatus.Idle:
+                case JobStatus.Ready:
                     return "JobStatus.Ready";
                 case JobStatus.Aborted:
                     return "JobStatus.Aborted";

@@ -52,9 +52,9 @@ namespace NCConfigurationManager.Modules.Gui.Extensions
         /// <returns>Text representation of specified <paramref name="product" />.</returns>
         public static string GetProductTranslation(this ProductsManagerService productsManagerService, ProductsEnum product)
         {
-            // NONE is answered before the service is asked, so it is never passed to
+            // None is answered before the service is asked, so it is never passed to
             // GetProductType.
-            if (product == ProductsEnum.NONE)
+            if (product == ProductsEnum.None)
             {
                 return string.Empty;
             }

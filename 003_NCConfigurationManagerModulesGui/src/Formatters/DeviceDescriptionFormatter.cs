@@ -2,6 +2,7 @@ using System.Linq;
 
 using NCConfigurationManager.Modules.Common.Models.Parameters;
 using NCConfigurationManager.Modules.Localization.Services;
+using NurseCallDeviceDriverDefinitionLib.Models.Definition;
 
 namespace NCConfigurationManager.Modules.Gui.Formatters
 {
@@ -36,14 +37,14 @@ namespace NCConfigurationManager.Modules.Gui.Formatters
         /// <returns>Description of the device.</returns>
         public string GetDescription()
         {
-            // A null parameter set or a product type of NONE falls back to the "no device
+            // A null parameter set or a product type of None falls back to the "no device
             // information" text.
-            if (_parameterSet != null && _parameterSet.ProductType != Products.NONE)
+            if (_parameterSet != null && _parameterSet.ProductType != ProductsEnum.None)
             {
                 // First throws if no available value of the product type parameter has a key name
                 // equal to the product type name, so the enum names must match those key names.
                 var type = _localizationService.GetText(
-                    _parameterSet.GetParameterForId<EnumParameterV2>((uint)SecDriverParameterId.ProductType)
+                    _parameterSet.GetParameterForId<EnumParameterV2>(DeviceParametersId.ProductType)
                         .AvailableValues.First(p => p.KeyName == _parameterSet.ProductType.ToString()).TranslationKey);
                 // The device ID is printed in uppercase hexadecimal without padding, e.g. 255
                 // gives "0xFF".

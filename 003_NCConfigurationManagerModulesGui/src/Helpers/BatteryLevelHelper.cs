@@ -60,7 +60,7 @@ namespace NCConfigurationManager.Modules.Gui.Helpers
                 _otherProductsCritAndSatisfactoryBatteryThreshold;
         }
 
-        private static readonly ProductsEnum[] _nr86Products = { ProductsEnum.RD2S_24NR86, ProductsEnum.RD4_24NR86 };
+        private static readonly ProductsEnum[] _nr86Products = { ProductsEnum.N86, ProductsEnum.N86_2R };
 
         /// <summary>
         /// The two NR86 products have much higher thresholds, (70, 90), than all other products,

@@ -1,4 +1,3 @@
-using MahApps.Metro.Controls.Dialogs;
 using NCConfigurationManager.Modules.Common.Models;
 using NCConfigurationManager.Modules.Common.Rules.Reflash;
 using NCConfigurationManager.Modules.Gui.Models;

@@ -1,4 +1,3 @@
-using MahApps.Metro.Controls.Dialogs;
 using NCConfigurationManager.Modules.Common.Models;
 using NCConfigurationManager.Modules.Common.Rules.Reflash;
 using NCConfigurationManager.Modules.Gui.Models;
@@ -84,13 +83,13 @@ namespace NCConfigurationManager.Modules.Gui.Helpers
 
             /// <summary>
             /// With no connected device here, the new-family rule is given the selected family and
-            /// RD2_NONE as the product.
+            /// None as the product.
             /// </summary>
             private static IFirmwareCompatibilityRule[] GetSelectedFirmwareFamilyRules(FirmwareFamilyEnum? selectedFirmwareType)
             {
                 return new IFirmwareCompatibilityRule[]
                 {
-                    new FirmwareCompatibleWithNewFamiliesForS87LAndB80ARule(selectedFirmwareType, ProductsEnum.RD2_NONE),
+                    new FirmwareCompatibleWithNewFamiliesForS87LAndB80ARule(selectedFirmwareType, ProductsEnum.None),
                     new FirmwareCompatibleSameFamilyRule(selectedFirmwareType)
                 };
             }

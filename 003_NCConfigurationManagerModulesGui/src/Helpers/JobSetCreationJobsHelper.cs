@@ -191,7 +191,7 @@ namespace NCConfigurationManager.Modules.Gui.Helpers
                 {
                     // The load job waits for the failed flash job, and the new flash job waits for
                     // the load job.
-                    IJob loadJob = new LoadFirmwareOnProgrammerJob(config.FilePath, applicationState, flashJob, programmerAlreadyInsec2: true);
+                    IJob loadJob = new LoadFirmwareOnProgrammerJob(config.FilePath, applicationState, flashJob, forceUpload: true);
                     IJob newFlashJob = new FlashRD2SFirmwareJob(config, applicationState, deviceUniqueId, loadJob);
 
                     IJob[] newJobsAfterFlash = { loadJob, newFlashJob };
@@ -257,7 +257,7 @@ namespace NCConfigurationManager.Modules.Gui.Helpers
                 switch (e)
                 {
                     // These four statuses are final, so the handler is removed to release the job;
-                    // Idle and Running keep it attached.
+                    // Ready and Running keep it attached.
                     case JobStatus.Completed:
                     case JobStatus.CompletedWithWarning:
                     case JobStatus.Aborted:

@@ -26,8 +26,8 @@ namespace NCConfigurationManager.Modules.Gui.Loggers
         {
             base.Log(jobSet);
 
-            // Pending and Started mean the job is still running, so nothing is written yet.
-            if (jobSet.Status == JobStatus.Pending || jobSet.Status == JobStatus.Started)
+            // Ready and Running mean the job is still running, so nothing is written yet.
+            if (jobSet.Status == JobStatus.Ready || jobSet.Status == JobStatus.Running)
             {
                 // Job hasn't ended, don't print anything.
                 return;
@@ -37,14 +37,14 @@ namespace NCConfigurationManager.Modules.Gui.Loggers
             // Any status not listed here falls through without writing anything.
             switch (jobSet.Status)
             {
-                // Canceled is logged at Information level, the same as success, while Failed and
-                // Rejected go to Error.
-                case JobStatus.Succeeded:
-                case JobStatus.Canceled:
+                // CompletedWithWarning is logged at Information level, the same as Completed, while
+                // Failed and Aborted go to Error.
+                case JobStatus.Completed:
+                case JobStatus.CompletedWithWarning:
                     _logger.Information(message);
                     break;
                 case JobStatus.Failed:
-                case JobStatus.Rejected:
+                case JobStatus.Aborted:
                     _logger.Error(message);
                     break;
             }

@@ -1,4 +1,3 @@
-using NCConfigurationManager.Modules.Common.Loggers;
 using Serilog;
 
 namespace NCConfigurationManager.Modules.Gui.Loggers

@@ -20,14 +20,14 @@ namespace NCConfigurationManager.Modules.Gui.Loggers
         }
 
         /// <summary>
-        /// Writes a STARTED line only for the Started status, so a job that passes through Started
+        /// Writes a STARTED line only for the Running status, so a job that passes through Running
         /// once is logged once.
         /// </summary>
         public override void Log(IJobSet jobSet)
         {
             base.Log(jobSet);
 
-            if (jobSet.Status != JobStatus.Started)
+            if (jobSet.Status != JobStatus.Running)
             {
                 // Job isn't ongoing don't print anything.
                 return;

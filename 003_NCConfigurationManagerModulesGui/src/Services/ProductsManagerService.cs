@@ -32,11 +32,11 @@ namespace NCConfigurationManager.Modules.Gui.Services
 
         public IEnumerable<ProductType> GetEndUserProducts()
         {
-            // Hides the NotAllowed placeholder and the programmer itself, which are not end-user
+            // Hides the None placeholder and the programmer itself, which are not end-user
             // products.
             return _allProducts
-                .Where(p => p.Value != ProductsEnum.NotAllowed)
-                .Where(p => p.Value != ProductsEnum.R2DS_Programmer);
+                .Where(p => p.Value != ProductsEnum.None)
+                .Where(p => p.Value != ProductsEnum.PR80);
         }
 
         public ProductType GetProductType(ProductsEnum product)

@@ -40,13 +40,13 @@ namespace NCConfigurationManager.Modules.Gui.Services
 
         private void OnResponseReceived(object sender, RD2SResponse e)
         {
-            // OK and Failed responses only log the status; any other status logs the response
+            // Ok and Fail responses only log the status; any other status logs the response
             // body.
-            if (e.Status == RD2SResponseStatus.OK)
+            if (e.Status == RD2SResponseStatus.Ok)
             {
                 _logger.OnCommandStatusOk();
             }
-            else if (e.Status == RD2SResponseStatus.Failed)
+            else if (e.Status == RD2SResponseStatus.Fail)
             {
                 _logger.OnCommandStatusFailed();
             }

@@ -1,5 +1,6 @@
 using NCConfigurationManager.Modules.Common.Models.Jobs;
 using NCConfigurationManager.Modules.Gui.Models;
+using NCConfigurationManager.Modules.Gui.Extensions;
 using NCConfigurationManager.Modules.Gui.Models.Jobs;
 using NCConfigurationManager.Modules.Localization.Services;
 using NCConfigurationManager.Modules.SerialCommunication.Services;

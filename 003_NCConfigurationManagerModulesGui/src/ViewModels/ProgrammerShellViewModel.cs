@@ -161,9 +161,9 @@ public sealed class ProgrammerShellViewModel : BindableBase, IDisposable
 
     private void Rd2sProgrammer_PartialResponseReceived(object sender, RD2SResponse e)
     {        
-        // Partial responses with any status other than Success or Fail use the neutral colour.
+        // Partial responses with any status other than Ok or Fail use the neutral colour.
         var foregroundBrush = _responseForeground;
-        if (e.Status == RD2SResponseStatus.Success)
+        if (e.Status == RD2SResponseStatus.Ok)
         {
             foregroundBrush = _successForeground;
         }

@@ -84,7 +84,7 @@ namespace NCConfigurationManager.Modules.Gui.ViewModels
 
         public WarningInformationsViewModel WarningInformations => _warningInformationUI;
 
-        public ICommand ClearActionLogCommand => _selectParameterCommand;
+        public ICommand SelectParameterCommand => _selectParameterCommand;
 
         #region Battery
 

@@ -77,7 +77,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.BatchJobs
         }
 
         /// <summary>
-        /// Only a final status (Failed or Succeeded) unsubscribes and resumes polling, so each job
+        /// Only a final status (Failed or Completed) unsubscribes and resumes polling, so each job
         /// set resumes it exactly once.
         /// </summary>
         private void ReadJobSet_StatusChanged(object sender, JobStatus e)
@@ -93,12 +93,12 @@ namespace NCConfigurationManager.Modules.Gui.Models.BatchJobs
                 OnRD2SOperationFailed(_currentRD2SInfo);
             }
 
-            if (e == JobStatus.Succeeded)
+            if (e == JobStatus.Completed)
             {
                 OnRD2SOperationSucceeded(_currentRD2SInfo);
             }
 
-            if (e == JobStatus.Failed || e == JobStatus.Succeeded)
+            if (e == JobStatus.Failed || e == JobStatus.Completed)
             {
                 // Unsubscribe to JobSet status changes.
                 set.StatusChanged -= ReadJobSet_StatusChanged;

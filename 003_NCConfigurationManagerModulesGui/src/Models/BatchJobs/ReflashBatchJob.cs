@@ -79,7 +79,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.BatchJobs
             }
 
             // The status handler is attached before the double-check prompt, so a job closed as
-            // Rejected also reaches it.
+            // Aborted also reaches it.
             BatchFlashRD2SFirmwareJobSet flashRD2SFirmwareJobSet = new BatchFlashRD2SFirmwareJobSet(_config, _applicationState, rd2sInfo.DeviceId, _notificationService);
             flashRD2SFirmwareJobSet.StatusChanged += FlashRD2SFirmwareJobSet_StatusChanged;
 
@@ -92,7 +92,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.BatchJobs
                 // nothing is enqueued to resume it later.
                 if (messageBoxResult == MessageBoxResult.No)
                 {
-                    CloseJob(flashRD2SFirmwareJobSet, JobStatus.Rejected);
+                    CloseJob(flashRD2SFirmwareJobSet, JobStatus.Aborted);
                     ResumePolling();
                     return;
                 }
@@ -109,7 +109,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.BatchJobs
                 return;
             }
 
-            // Polling stays paused from here until the job set reports Failed or Succeeded.
+            // Polling stays paused from here until the job set reports Failed or Completed.
             void enqueueJobSet()
             {
                 _jobService.Enqueue(flashRD2SFirmwareJobSet);
@@ -141,7 +141,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.BatchJobs
         }
 
         /// <summary>
-        /// Only Failed and Succeeded are treated as final; other statuses leave the subscription
+        /// Only Failed and Completed are treated as final; other statuses leave the subscription
         /// and the paused polling untouched.
         /// </summary>
         private void FlashRD2SFirmwareJobSet_StatusChanged(object sender, JobStatus e)
@@ -158,12 +158,12 @@ namespace NCConfigurationManager.Modules.Gui.Models.BatchJobs
                 OnRD2SOperationFailed(_currentRD2SInfo);
             }
 
-            if (e == JobStatus.Succeeded)
+            if (e == JobStatus.Completed)
             {
                 OnRD2SOperationSucceeded(_currentRD2SInfo);
             }
 
-            if (e == JobStatus.Failed || e == JobStatus.Succeeded)
+            if (e == JobStatus.Failed || e == JobStatus.Completed)
             {
                 // Unsubscribe to JobSet status changes.
                 set.StatusChanged -= FlashRD2SFirmwareJobSet_StatusChanged;

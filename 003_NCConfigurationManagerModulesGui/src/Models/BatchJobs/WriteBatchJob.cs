@@ -6,8 +6,6 @@ using NCConfigurationManager.Modules.Gui.Models.Jobs;
 using NCConfigurationManager.Modules.Gui.Services;
 using NCConfigurationManager.Modules.Localization.Services;
 using NurseCallDeviceDriverDefinitionLib.Models.Definition;
-using NurseCallDeviceDriverDefinitionLib.Models.Parameters;
-using NurseCallDeviceDriverDefinitionLib.Models.Parameters.User.Values;
 using System.Windows;
 
 namespace NCConfigurationManager.Modules.Gui.Models.BatchJobs
@@ -65,11 +63,11 @@ namespace NCConfigurationManager.Modules.Gui.Models.BatchJobs
             {
                 var formatter = new DeviceDescriptionFormatter(rd2sInfo, _localizationService);
                 var result = _messageBoxFactory.CreateConfirmDetectedDeviceYesNo(formatter.GetDescription());
-                // The job set is already built, so declining still closes it as Cancelled, and it
+                // The job set is already built, so declining still closes it as Aborted, and it
                 // gets logged.
                 if (result == MessageBoxResult.No)
                 {
-                    CloseJob(writeJobSet, JobStatus.Cancelled);
+                    CloseJob(writeJobSet, JobStatus.Aborted);
                     ResumePolling();
                     return;
 

@@ -27,7 +27,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
             {
                 // A null path (dialog dismissed) cancels the job set right away; derived
                 // constructors must check HasValidFile before using SelectedFilePath.
-                Status = JobStatus.Cancelled;
+                Status = JobStatus.Aborted;
             }
         }
 

@@ -34,11 +34,11 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
 
         private void StatusChangedCallback(object sender, JobStatus e)
         {
-            if (e == JobStatus.Success)
+            if (e == JobStatus.Completed)
             {
                 _notificationService?.ShowSuccess("Notification.FlashFirmwareSuccess");
             }
-            else if (e == JobStatus.Error)
+            else if (e == JobStatus.Failed)
             {
                 _notificationService?.ShowError("Notification.FlashFirmwareFailed");
             }

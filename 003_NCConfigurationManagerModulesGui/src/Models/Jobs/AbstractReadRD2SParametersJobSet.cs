@@ -41,11 +41,11 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
 
         private void StatusChangedCallback(object sender, JobStatus e)
         {
-            if (e == JobStatus.Success)
+            if (e == JobStatus.Completed)
             {
                 _notificationService?.ShowSuccess("Notification.ReadSuccess");
             }
-            else if (e == JobStatus.Error)
+            else if (e == JobStatus.Failed)
             {
                 _notificationService?.ShowError("Notification.ReadFail");
                 // On error, derived classes clear whatever device data the UI is showing, so stale

@@ -20,12 +20,18 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
             {
                 JobSetCreationJobsHelper.AddGetInfoAddressedJob(this, applicationState, deviceUniqueId, Jobs.LastOrDefault());
             }
+
+            // The deep sleep mode is written last, on the products that have it.
+            if (config.ApplyDeepSleepModeAfterReflashForRdMode)
+            {
+                AddJob(new WriteDeepSleepModeForCompatibleProductsJob(applicationState, deviceUniqueId, new[] { Jobs.LastOrDefault() }));
+            }
         }
 
         private static bool IsGetInfoNecessaryAfterReflash(IFirmwareReflashDeviceSettings config, IApplicationState applicationState)
         {
             // If it's RD Mode, we have set sleep mode at the end. We don't need get INFO cause we don't need display state.
-            if (config.ApplyDeepSleepModeAfterReflashForRdMode && applicationState.InfoParameterSet.ProductType == NurseCallDeviceDriverDefinitionLib.Models.Definition.ProductsEnum.RDMode)
+            if (config.ApplyDeepSleepModeAfterReflashForRdMode && applicationState.InfoParameterSet.ProductType == NurseCallDeviceDriverDefinitionLib.Models.Definition.ProductsEnum.RAC80)
             {
                 return false;
             }

@@ -45,7 +45,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
             {
                 // The current application mode decides which parameters are exported for this
                 // product type; a null condition exports all of them.
-                var filtering = _applicationState.ApplicationMode.GetParametersAccessibilityCondition(_applicationState.InfoParameterSet.ProductType);
+                var filtering = ParametersConditionsHelper.GetParametersAccessibilityCondition(_applicationState.ApplicationMode, _applicationState.InfoParameterSet.ProductType);
                 var parametersHeaderIO = MapToHeader(_applicationState.InfoParameterSet);
                 var parameterIOs = MapToParameters(_applicationState.ParameterSet.Parameters, filtering);
                 var exportedParametersInfo = new ExportedParametersInfo(parametersHeaderIO, parameterIOs);

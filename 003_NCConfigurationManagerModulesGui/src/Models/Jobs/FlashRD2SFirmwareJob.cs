@@ -33,7 +33,7 @@ public class FlashRD2SFirmwareJob : JobBase
     {
     }
 
-    public FlashRD2SFirmwareJob(IFirmwareReflashDeviceSettings config, IApplicationState applicationState, uint deviceUniqueId, IJob[] dependencies) : base("JobSet.FlashRD2SFirmware", dependencies)
+    public FlashRD2SFirmwareJob(IFirmwareReflashDeviceSettings config, IApplicationState applicationState, uint deviceUniqueId, IJob[] dependencies) : base("Job.FlashRD2SFirmware", dependencies)
     {
         _deviceUniqueId = deviceUniqueId;
         _applicationState = applicationState;
@@ -67,7 +67,7 @@ public class FlashRD2SFirmwareJob : JobBase
             {
                 bool IsFirmwareNotLoadedInPr80(RD2SResponse response)
                 {
-                    return response.Status == RD2SResponseStatus.Error && response.StatusCode == StatusCodeFirmwareNotInPr80;
+                    return response.Status == RD2SResponseStatus.Fail && response.StatusCode == StatusCodeFirmwareNotInPr80;
                 }
 
                 // When the response shows that code, the job raises the event and counts as

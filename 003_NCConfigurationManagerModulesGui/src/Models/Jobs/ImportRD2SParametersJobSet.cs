@@ -52,7 +52,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
             {
                 case Common.Models.Jobs.JobStatus.Completed:
                     // A completed import that raised a warning gets a warning notification and is
-                    // then reported as Canceled rather than Completed.
+                    // then reported as CompletedWithWarning rather than Completed.
                     if (HasCompletedWithoutWarning)
                     {
                         _notificationService?.ShowSuccess("Notification.ImportSuccess");
@@ -60,7 +60,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
                     else
                     {
                         _notificationService?.ShowWarning("Notification.ImportWarningSuccesss");
-                        Status = Common.Models.Jobs.JobStatus.Canceled;
+                        Status = Common.Models.Jobs.JobStatus.CompletedWithWarning;
                     }
                     break;
 

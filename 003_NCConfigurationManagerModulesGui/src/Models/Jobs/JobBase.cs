@@ -186,11 +186,11 @@ public abstract class JobBase : ModelBase, IJob
             // waiting.
             Progress = 0.0;
 
-            // A job whose dependencies are not complete is marked Waiting and returns, and it
+            // A job whose dependencies are not complete is marked Ready and returns, and it
             // starts again only when Execute is called on it again.
             if (!DependenciesCompleted)
             {
-                Status = JobStatus.Waiting;
+                Status = JobStatus.Ready;
                 return;
             }
 

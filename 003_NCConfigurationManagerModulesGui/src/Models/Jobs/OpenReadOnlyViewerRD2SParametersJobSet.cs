@@ -38,7 +38,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
                     // closes it along with it.
                     parametersWindow.Owner = Application.Current.MainWindow;
                     parametersWindow.Show();
-                    Status = Common.Models.Jobs.JobStatus.Success;
+                    Status = Common.Models.Jobs.JobStatus.Completed;
                 }
             }
         }

@@ -27,9 +27,9 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
 
             using (new ProgrammerActionHelper(_applicationState))
             {
-                // The status text is chosen from the mode before the switch: RD before means
-                // entering, any other mode means exiting.
-                string status = _applicationState.ApplicationMode == ApplicationMode.RD ? "ApplicationStatus.EnteringRDMode" : "ApplicationStatus.ExitingRDMode";
+                // The status text is chosen from the mode being switched to: RD means entering, any
+                // other mode means exiting.
+                string status = _applicationMode == ApplicationMode.RD ? "ApplicationStatus.EnteringRDMode" : "ApplicationStatus.ExitingRDMode";
                 using (new ApplicationStatusHelper(_applicationState, status))
                 {
                     _applicationState.ApplicationMode = _applicationMode;

@@ -108,14 +108,15 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
                 DeepSleepModeConfiguration product = null;
                 switch (productType)
                 {
-                    case ProductsEnum.JunoPlus:
-                    case ProductsEnum.RDSense:
-                    case ProductsEnum.RDNightCampPhysio:
-                    case ProductsEnum.NCBell:
+                    case ProductsEnum.S85:
+                    case ProductsEnum.S87:
+                    case ProductsEnum.S87L:
+                    case ProductsEnum.B80A:
+                    case ProductsEnum.B81:
                         product = new DeepSleepModeConfiguration(27, 168); //0A8h
                         break;
 
-                    case ProductsEnum.RDMode:
+                    case ProductsEnum.RAC80:
                         product = new DeepSleepModeConfiguration(40, 2);
                         break;
 

@@ -13,7 +13,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs.Conditions
 
         /// <summary>
         /// Both checks must pass: the parameter must be compatible with the configured product and
-        /// must have the user Write flag. If either one fails, the user cannot write it.
+        /// must have the UserWrite flag. If either one fails, the user cannot write it.
         /// </summary>
         public bool IsWriteAllowed(ParameterDefinition parameterDefinition)
         {
@@ -23,7 +23,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs.Conditions
 
         private bool IsParameterWritableByUser(ParameterDefinition parameterDefinition)
         {
-            return parameterDefinition.UserRights.HasFlag(ParameterAccessRightsFlags.Write);
+            return parameterDefinition.UserRights.HasFlag(ParameterAccessRightsFlags.UserWrite);
         }
 
         private bool IsParameterCompatibleWithProduct(ParameterDefinition parameterDefinition)
