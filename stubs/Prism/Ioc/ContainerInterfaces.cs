@@ -13,6 +13,11 @@ namespace Prism.Ioc
         IContainerRegistry RegisterSingleton<T>();
 
         IContainerRegistry RegisterInstance<T>(T instance);
+
+        /// <summary>
+        /// A new TTo each time, unless TTo itself is registered as a singleton.
+        /// </summary>
+        IContainerRegistry Register<TFrom, TTo>() where TTo : TFrom;
     }
 
     /// <summary>

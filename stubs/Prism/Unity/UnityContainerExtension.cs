@@ -34,6 +34,12 @@ namespace Prism.Unity
             return this;
         }
 
+        public IContainerRegistry Register<TFrom, TTo>() where TTo : TFrom
+        {
+            Instance.RegisterType<TFrom, TTo>();
+            return this;
+        }
+
         public T Resolve<T>() => Instance.Resolve<T>();
 
         public object Resolve(Type type) => Instance.Resolve(type);
