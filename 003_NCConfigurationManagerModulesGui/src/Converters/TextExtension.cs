@@ -2,6 +2,7 @@ using CommonServiceLocator;
 using NCConfigurationManager.Modules.Localization.Services;
 using System;
 using System.Globalization;
+using System.Windows;
 using System.Windows.Data;
 using System.Windows.Markup;
 
@@ -9,7 +10,8 @@ namespace NCConfigurationManager.Modules.Gui.Converters
 {
     /// <summary>
     /// {converters:Text Some.Key} shows the key's text, {converters:Text Path=Status} the text of
-    /// the key the bound property holds; both follow a change of language at once.
+    /// the key the bound property holds (after Prefix, e.g. Prefix=JobStatus. for a JobStatus);
+    /// both follow a change of language at once.
     /// </summary>
     public class TextExtension : MarkupExtension
     {
@@ -26,6 +28,8 @@ namespace NCConfigurationManager.Modules.Gui.Converters
 
         public string Path { get; set; }
 
+        public string Prefix { get; set; }
+
         public override object ProvideValue(IServiceProvider serviceProvider)
         {
             // The designer has no container: it shows the key.
@@ -35,7 +39,7 @@ namespace NCConfigurationManager.Modules.Gui.Converters
             }
 
             var localizationService = ServiceLocator.Current.GetInstance<ILocalizationService>();
-            var binding = new MultiBinding { Converter = new KeyToTextConverter(localizationService), Mode = BindingMode.OneWay };
+            var binding = new MultiBinding { Converter = new KeyToTextConverter(localizationService, Prefix), Mode = BindingMode.OneWay };
             binding.Bindings.Add(Path == null ? new Binding { Source = Key } : new Binding(Path));
             binding.Bindings.Add(new Binding(nameof(ILocalizationService.CurrentCulture)) { Source = localizationService });
             return binding.ProvideValue(serviceProvider);
@@ -44,15 +48,17 @@ namespace NCConfigurationManager.Modules.Gui.Converters
         private sealed class KeyToTextConverter : IMultiValueConverter
         {
             private readonly ILocalizationService _localizationService;
+            private readonly string _prefix;
 
-            public KeyToTextConverter(ILocalizationService localizationService)
+            public KeyToTextConverter(ILocalizationService localizationService, string prefix)
             {
                 _localizationService = localizationService;
+                _prefix = prefix;
             }
 
             public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
             {
-                return _localizationService.GetText(values[0]?.ToString()) ?? string.Empty;
+                return values[0] == null || values[0] == DependencyProperty.UnsetValue ? string.Empty : _localizationService.GetText(_prefix + values[0]) ?? string.Empty;
             }
 
             public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
