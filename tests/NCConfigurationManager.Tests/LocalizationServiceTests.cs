@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Globalization;
+using NCConfigurationManager.Modules.Gui.Properties;
 using NCConfigurationManager.Modules.Localization.Services;
 using NurseCallDeviceDriverDefinitionLib.Properties;
 using Xunit;
@@ -8,17 +9,35 @@ namespace NCConfigurationManager.Tests
 {
     public class LocalizationServiceTests
     {
+        /// <summary>
+        /// The service as GuiModule sets it up: the Gui's texts, then the definitions' texts.
+        /// </summary>
         private static LocalizationService CreateService()
         {
             var service = new LocalizationService { CurrentCulture = CultureInfo.GetCultureInfo("en") };
+            service.AddResources(Resources.ResourceManager);
             service.AddResources(Parameters.ResourceManager);
             return service;
         }
 
         [Fact]
-        public void DefinitionKeyGivesItsText()
+        public void TextsFollowTheCurrentCulture()
         {
-            Assert.Equal("Low battery threshold", CreateService().GetText("Parameters_LowBatteryThreshold"));
+            var service = CreateService();
+            var changed = new List<string>();
+            service.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+
+            Assert.Equal("Completed", service.GetText("JobStatus.Completed"));
+            Assert.Equal("Low battery threshold", service.GetText("Parameters_LowBatteryThreshold"));
+
+            service.CurrentCulture = CultureInfo.GetCultureInfo("fr");
+            Assert.Equal(new[] { nameof(ILocalizationService.CurrentCulture) }, changed);
+            Assert.Equal("Terminé", service.GetText("JobStatus.Completed"));
+            Assert.Equal("Seuil de batterie faible", service.GetText("Parameters_LowBatteryThreshold"));
+
+            service.CurrentCulture = CultureInfo.GetCultureInfo("en");
+            Assert.Equal("Completed", service.GetText("JobStatus.Completed"));
+            Assert.Equal("Low battery threshold", service.GetText("Parameters_LowBatteryThreshold"));
         }
 
         [Fact]
@@ -28,19 +47,6 @@ namespace NCConfigurationManager.Tests
 
             Assert.Equal("COM3", service.GetText("COM3"));
             Assert.Null(service.GetText(null));
-        }
-
-        [Fact]
-        public void CultureChangeIsNotified()
-        {
-            var service = CreateService();
-            var changed = new List<string>();
-            service.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
-
-            service.CurrentCulture = CultureInfo.GetCultureInfo("nl");
-
-            Assert.Equal(new[] { nameof(ILocalizationService.CurrentCulture) }, changed);
-            Assert.Equal("nl", service.CurrentCulture.IetfLanguageTag);
         }
     }
 }
