@@ -6,6 +6,7 @@ using System.Globalization;
 using System.IO;
 using NCConfigurationManager.Modules.Common.Models.Jobs;
 using NCConfigurationManager.Modules.Common.Services;
+using NCConfigurationManager.Modules.Gui.Properties;
 using NCConfigurationManager.Modules.Localization.Services;
 using Xunit;
 
@@ -47,6 +48,7 @@ namespace NCConfigurationManager.Tests
         public void EndedSetIsOneRowOfTheDayFile()
         {
             var localization = new LocalizationService { CurrentCulture = CultureInfo.GetCultureInfo("en") };
+            localization.AddResources(Resources.ResourceManager);
             var logger = new JobSetCsvLogger(_directory, localization);
             var created = new DateTime(2024, 3, 5, 14, 7, 9, DateTimeKind.Utc);
 
@@ -56,7 +58,7 @@ namespace NCConfigurationManager.Tests
             Assert.Equal(new[]
             {
                 "Date;Action;Details;Details2;Status;Duration",
-                "2024-03-05 14:07:09Z;JobSet.ScanRD2SDevices;COM3;;JobStatus.Completed;01:05"
+                "2024-03-05 14:07:09Z;Scan R/D+/S+ devices;COM3;;Completed;01:05"
             }, File.ReadAllLines(DayFile));
         }
     }
