@@ -30,7 +30,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
 
         private static bool IsGetInfoNecessaryAfterReflash(IFirmwareReflashDeviceSettings config, IApplicationState applicationState)
         {
-            // If it's RD Mode, we have set sleep mode at the end. We don't need get INFO cause we don't need display state.
+            // If it's a RAC80, we have set sleep mode at the end. We don't need get INFO cause we don't need display state.
             if (config.ApplyDeepSleepModeAfterReflashForRdMode && applicationState.InfoParameterSet.ProductType == NurseCallDeviceDriverDefinitionLib.Models.Definition.ProductsEnum.RAC80)
             {
                 return false;
