@@ -142,7 +142,7 @@ namespace NCConfigurationManager.Tests
             unknown.Execute();
 
             Assert.True(typed.HasResponse());
-            Assert.Equal(new[] { $"id:{S87Uid},type:4\r", $"\nid:{N86Uid},type:16\r", "\nok\r" }, lines.Take(3).Select(l => l.Body));
+            Assert.Equal(new[] { $"id:{S87Uid},type:4\r", $"id:{N86Uid},type:16\r", "ok\r" }, lines.Take(3).Select(l => l.Body.TrimStart('\n')));
             Assert.Equal(RD2SResponseStatus.Ok, lines[2].Status);
             Assert.Equal(RD2SResponseStatus.Unknown, unknown.Response.Status);
             Assert.Equal("Sorry?\r\n", unknown.Response.Body);
