@@ -178,12 +178,6 @@ namespace Prism.Commands
 
         public bool CanExecute(T parameter) => _canExecuteMethod(parameter);
 
-        public DelegateCommand<T> ObservesProperty<TProperty>(Expression<Func<TProperty>> propertyExpression)
-        {
-            ObservesPropertyInternal(propertyExpression);
-            return this;
-        }
-
         protected override bool CanExecute(object parameter) => CanExecute((T)parameter);
 
         protected override void Execute(object parameter) => Execute((T)parameter);

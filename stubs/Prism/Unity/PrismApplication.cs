@@ -32,8 +32,6 @@ namespace Prism.Unity
 
             var serviceLocator = new UnityServiceLocator(unityContainer);
             ServiceLocator.SetLocatorProvider(() => serviceLocator);
-            container.RegisterInstance<IContainerProvider>(container);
-            container.RegisterInstance<IContainerRegistry>(container);
             container.RegisterInstance<IServiceLocator>(serviceLocator);
             container.RegisterSingleton<IEventAggregator, EventAggregator>();
             ViewModelLocator.ViewModelFactory = container.Resolve;
@@ -41,7 +39,6 @@ namespace Prism.Unity
             RegisterTypes(container);
 
             var moduleCatalog = new ModuleCatalog();
-            container.RegisterInstance<IModuleCatalog>(moduleCatalog);
             ConfigureModuleCatalog(moduleCatalog);
             foreach (var moduleType in moduleCatalog.InDependencyOrder())
             {
