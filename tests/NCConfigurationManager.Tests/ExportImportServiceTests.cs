@@ -25,12 +25,12 @@ namespace NCConfigurationManager.Tests
                 ProductionDate = new DateTime(2024, 3, 5),
                 Cmi = 4
             };
-            var parameters = new[] { new ParameterIO { Id = "7", Value = "60" }, new ParameterIO { Id = "29", Value = "20" } };
+            var parameters = new[] { new ParameterIO { Id = "7", Value = "60" }, new ParameterIO { Id = "29", Value = "20" }, new ParameterIO { Id = "40", Value = "Ward 3: bed 2" } };
 
             service.Export(_filePath, new ExportedParametersInfo(header, parameters));
             var imported = (ImportedDeviceInformation)service.Import(_filePath);
 
-            Assert.Equal(new[] { "7:60", "29:20" }, imported.Parameters.Select(p => p.Id + ":" + p.Value));
+            Assert.Equal(new[] { "7:60", "29:20", "40:Ward 3: bed 2" }, imported.Parameters.Select(p => p.Id + ":" + p.Value));
             Assert.Equal(ProductsEnum.S87, imported.HeaderInformations.ProductType);
             Assert.Equal(0x1A2Bu, imported.HeaderInformations.DeviceId);
             Assert.Equal("06.A01.02.15", imported.HeaderInformations.FirmwareInfo);

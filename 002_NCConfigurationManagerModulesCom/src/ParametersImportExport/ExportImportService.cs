@@ -85,9 +85,8 @@ namespace NCConfigurationManager.Modules.Common.ParametersImportExport
 
         private static (string key, string value) SplitLineInValues(string line)
         {
-            // Splitting on every ':' means a value that itself contains ':' yields more than two
-            // parts and the whole import throws.
-            var splits = line.Split(ParameterKeyValueSeparator);
+            // Only the first ':' separates, so a value that itself contains ':' is kept whole.
+            var splits = line.Split(ParameterKeyValueSeparator, 2);
 
             // Any line without exactly one ':', including a blank line, is rejected rather than
             // skipped.
@@ -147,9 +146,9 @@ namespace NCConfigurationManager.Modules.Common.ParametersImportExport
                 info.ProductType != ProductsEnum.NotSupported ? $"{DeviceDetailsProduct}{separatorString}{info.ProductType}" : null,
                 info.DeviceId > 0 ? $"{DeviceDetailsSerialNumber}{separatorString}{info.DeviceId:X}" : null,
                 string.IsNullOrEmpty(info.FirmwareInfo) ? null : DeviceDetailsFirmware + separatorString + info.FirmwareInfo,
-                info.ProductionDate != null ? DeviceDetailsProductionDate + separatorString + info.ProductionDate?.Date.ToString(DateFormat) : null,
+                info.ProductionDate != null ? DeviceDetailsProductionDate + separatorString + info.ProductionDate?.Date.ToString(DateFormat, CultureInfo.InvariantCulture) : null,
                 info.Cmi != null ? $"{DeviceDetailsCmi}{separatorString}{info.Cmi}" : null,
-                GeneratedDate + separatorString + DateTime.Now.Date.ToString(DateFormat)
+                GeneratedDate + separatorString + DateTime.Now.Date.ToString(DateFormat, CultureInfo.InvariantCulture)
             };
             lines.Where(s => !string.IsNullOrEmpty(s)).ToList()
                 .ForEach(s => builder.AppendLine(DeviceDetailsPrefix + s));

@@ -44,6 +44,10 @@ namespace NCConfigurationManager.Modules.Common.Services
                 return;
             }
 
+            // The status handler is attached before posting, so a set that ends at once is still
+            // logged.
+            jobSet.StatusChanged += JobSet_StatusChanged;
+
             // Only jobs without dependencies are posted here; dependent jobs have to be started by
             // the job set itself.
             foreach (IJob job in jobSet.JobsWithoutDependencies)
@@ -51,10 +55,7 @@ namespace NCConfigurationManager.Modules.Common.Services
                 _jobs.Post(job);
             }
 
-            // History is filled before the status handler is attached, so a status change raised
-            // during posting reaches no logger.
             Log(jobSet);
-            jobSet.StatusChanged += JobSet_StatusChanged;
         }
 
         public void Log(IJobSet jobSet)

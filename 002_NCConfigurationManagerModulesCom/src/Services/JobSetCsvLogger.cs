@@ -63,9 +63,9 @@ namespace NCConfigurationManager.Modules.Common.Services
                 writer.WriteField(_localizationService.GetText(jobSet.Details));
                 writer.WriteField(_localizationService.GetText(jobSet.Details2));
                 writer.WriteField(jobSet.Status.GetDescriptionTranslated(_localizationService));
-                // Only minutes and seconds are written, so a 1 h 02 min 05 s duration shows as
-                // 02:05.
-                writer.WriteField(jobSet.Duration.ToString("mm\\:ss"));
+                // Whole minutes and seconds are written, so a 1 h 02 min 05 s duration shows as
+                // 62:05.
+                writer.WriteField($"{(int)jobSet.Duration.TotalMinutes:00}:{jobSet.Duration.Seconds:00}");
                 writer.NextRecord();
                 writer.Flush();
             }

@@ -223,6 +223,7 @@ namespace NCConfigurationManager.Modules.Common.Models.Jobs
             RemoveEvents(job);
 
             _jobs.Remove(job);
+            Application.Current.Dispatcher.Invoke(() => { _observableJobs.Remove(job); });
         }
 
         public void RemoveAllJobs()
@@ -233,6 +234,7 @@ namespace NCConfigurationManager.Modules.Common.Models.Jobs
             }
 
             _jobs.Clear();
+            Application.Current.Dispatcher.Invoke(() => { _observableJobs.Clear(); });
         }
 
         protected void OnStatusChanged(JobStatus status)
@@ -328,7 +330,7 @@ namespace NCConfigurationManager.Modules.Common.Models.Jobs
                 Status = JobStatus.Failed;
             }
 
-            if (Jobs.Any(j => j.Status == JobStatus.Running))
+            else if (Jobs.Any(j => j.Status == JobStatus.Running))
             {
                 Status = JobStatus.Running;
             }
