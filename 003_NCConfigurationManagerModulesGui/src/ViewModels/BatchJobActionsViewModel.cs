@@ -47,6 +47,7 @@ namespace NCConfigurationManager.Modules.Gui.ViewModels
             _toggleBatchDoubleCheckModeCommand = new DelegateCommand(() => { OnToggleBatchDoubleCheckMode(); }, CanToggleBatchDoubleCheckMode);
             _toggleBatchDoubleCheckModeCommand.ObservesProperty(() => IsProgrammerActionInProgress);
             _toggleBatchDoubleCheckModeCommand.ObservesProperty(() => RD2SProgrammer);
+            _toggleBatchDoubleCheckModeCommand.ObservesProperty(() => CurrentBatchJob.IsRunning);
             _startBatchJobCommand = new DelegateCommand(() => { OnStartBatchJob(); }, CanStartBatchJob);
             _startBatchJobCommand.ObservesProperty(() => IsProgrammerActionInProgress);
             _startBatchJobCommand.ObservesProperty(() => CurrentBatchJob);

@@ -80,8 +80,8 @@ namespace NCConfigurationManager.Modules.Gui.ViewModels
             _createBatchJobCommand.ObservesProperty(() => FirmwareFilePath);
 
             // The first available family is picked at start. If the list is empty, FirstOrDefault
-            // gives a default pair whose Key is null, and CheckFirmwareCompatibility would then
-            // fail on Key.IdEnum.
+            // gives a default pair whose Key is null, and CheckFirmwareCompatibility then finds
+            // no file compatible.
             SelectedFirmwareFamily = AvailableFirmwareFamilies.FirstOrDefault();
 
             // At this point no handler is subscribed yet, so this assignment does not start a
@@ -296,7 +296,7 @@ namespace NCConfigurationManager.Modules.Gui.ViewModels
             var errorMessages = new List<ValidationResult>();
 
             var batchedFirmwareDeviceReflash = new FlashFirmwareCompatibilityHelper.BatchFirmwareFamilyReflash();
-            var compatible = batchedFirmwareDeviceReflash.IsFirmwareFileCompatible(SelectedFirmwareFamily.Key.IdEnum, FirmwareFilePath, out Common.Models.FirmwareInfo newFirmwareInfo);
+            var compatible = batchedFirmwareDeviceReflash.IsFirmwareFileCompatible(SelectedFirmwareFamily.Key?.IdEnum, FirmwareFilePath, out Common.Models.FirmwareInfo newFirmwareInfo);
             NewFirmware = newFirmwareInfo?.ToString();
             if (!compatible)
             {

@@ -45,12 +45,14 @@ namespace NCConfigurationManager.Modules.Gui.ViewModels
             _importCommand.ObservesProperty(() => IsProgrammerActionInProgress);
             _importCommand.ObservesProperty(() => ParameterSet);
             _importCommand.ObservesProperty(() => BatchModeEnabled);
+            _importCommand.ObservesProperty(() => ApplicationState.CurrentBatchJob);
 
             _exportCommand = new DelegateCommand(() => { OnExport(); }, CanExport);
             _exportCommand.ObservesProperty(() => RD2SProgrammer);
             _exportCommand.ObservesProperty(() => IsProgrammerActionInProgress);
             _exportCommand.ObservesProperty(() => ParameterSet);
             _exportCommand.ObservesProperty(() => BatchModeEnabled);
+            _exportCommand.ObservesProperty(() => ApplicationState.CurrentBatchJob);
 
             _viewCommand = new DelegateCommand(() => { OnView(); }, CanView);
             _viewCommand.ObservesProperty(() => RD2SProgrammer);

@@ -135,8 +135,6 @@ public class ModeActionsViewModel : BindableBase
     // update model
     private void ApplicationState_PropertyChanged(object sender, PropertyChangedEventArgs e)
     {
-        // ParameterNumberModeEnabled is not forwarded here, so bindings to it are not refreshed
-        // when the state changes.
         if (e.PropertyName == nameof(IApplicationState.RD2SProgrammer))
         {
             RaisePropertyChanged(nameof(RD2SProgrammer));
@@ -156,6 +154,10 @@ public class ModeActionsViewModel : BindableBase
         else if (e.PropertyName == nameof(IApplicationState.BatchModeEnabled))
         {
             RaisePropertyChanged(nameof(BatchModeEnabled));
+        }
+        else if (e.PropertyName == nameof(IApplicationState.ParameterNumberModeEnabled))
+        {
+            RaisePropertyChanged(nameof(ParameterNumberModeEnabled));
         }
     }
 

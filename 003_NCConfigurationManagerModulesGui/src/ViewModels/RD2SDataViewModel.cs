@@ -102,7 +102,7 @@ namespace NCConfigurationManager.Modules.Gui.ViewModels
             }
         }
 
-        public bool IsLowBattery => _batteryIcon == BatteryIcon.ChangeTheBattery;
+        public bool IsLowBattery => BatteryIcon == BatteryIcon.ChangeTheBattery;
 
         #endregion
 

@@ -105,9 +105,7 @@ namespace NCConfigurationManager.Modules.Gui.Controls.LongTextBox
         {
             if (!String.IsNullOrEmpty(_lastError))
             {
-                // A string is itself an IEnumerable of characters, so the error comes back as
-                // single chars, not as one message.
-                return _lastError;
+                return new[] { _lastError };
             }
             else
             {
@@ -202,8 +200,8 @@ namespace NCConfigurationManager.Modules.Gui.Controls.LongTextBox
             {
                 return false;
             }
-            // Cleared before validating; on success ErrorsChanged is not raised, so bound views
-            // may still show the old error.
+            // Cleared before validating; on success ErrorsChanged is raised too, so bound views
+            // drop the old error.
             _lastError = String.Empty;
             ValidationResult validationResult = _validationRule.Validate(textValue, CultureInfo.CurrentCulture);
             if (validationResult.IsValid)
@@ -219,6 +217,7 @@ namespace NCConfigurationManager.Modules.Gui.Controls.LongTextBox
                     Value = long.Parse(textValue, NumberStyle);
                 }
                 result = true;
+                ErrorsChanged?.Invoke(this, new DataErrorsChangedEventArgs("Value"));
             }
             else
             {
