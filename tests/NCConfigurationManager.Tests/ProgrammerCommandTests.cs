@@ -51,6 +51,19 @@ namespace NCConfigurationManager.Tests
         }
 
         [Fact]
+        public void ScanAnswersAgainAfterAWriteToAClosedPort()
+        {
+            _programmer.SerialPort.Close();
+            Assert.Throws<InvalidOperationException>(() => new ScanCommand(_programmer).Execute());
+            _programmer.SerialPort.Open();
+
+            var scan = new ScanCommand(_programmer);
+            scan.Execute();
+
+            Assert.Equal(2, scan.Result.Devices.Count);
+        }
+
+        [Fact]
         public void InfoAndParametersOfADeviceAreRead()
         {
             var info = new GetInfoAddressedCommand(_programmer, N86Uid);

@@ -50,9 +50,12 @@ namespace NCConfigurationManager.Modules.SerialCommunication.Services
 
         public override void Dispose()
         {
-            _serialPort!.DataReceived -= SerialPort_DataReceived;
-            SerialPort.Close();
-            SerialPort.Dispose();
+            if (_serialPort != null)
+            {
+                _serialPort.DataReceived -= SerialPort_DataReceived;
+                _serialPort.Close();
+                _serialPort.Dispose();
+            }
         }
 
         /// <summary>
@@ -67,10 +70,19 @@ namespace NCConfigurationManager.Modules.SerialCommunication.Services
             }
             OnCommandReceived(command);
             OperationInProgress = true;
-            // The buffers are cleared before writing, so no leftover reply from an earlier command
-            // is taken as this command's answer.
+            // The buffers and the handle are cleared before writing, so no leftover reply from an
+            // earlier command is taken as this command's answer.
             Reset();
-            _serialPort!.Write(command);
+            try
+            {
+                _serialPort!.Write(command);
+            }
+            catch
+            {
+                // A failed write leaves no command waiting, so the next one can be sent.
+                OperationInProgress = false;
+                throw;
+            }
 
             // Waits until a Sorry, an end-of-message or a prompt match sets the handle, or until
             // the timeout runs out.
@@ -166,6 +178,7 @@ namespace NCConfigurationManager.Modules.SerialCommunication.Services
             ClearRxBuffer();
             ClearPartialRxBuffer();
             _lastResponse = null;
+            _sendCommandWaitHandle.Reset();
         }
 
         private void ClearRxBuffer()

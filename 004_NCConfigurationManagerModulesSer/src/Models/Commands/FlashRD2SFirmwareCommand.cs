@@ -28,10 +28,16 @@ namespace NCConfigurationManager.Modules.SerialCommunication.Models.Commands
         {
             OnProgressChanged(0.0);
             // The handler is attached only for this send so progress comes from the "bNNNN" lines;
-            // it is not detached if SendCommand throws.
+            // it is detached even if SendCommand throws.
             _programmer.PartialResponseReceived += _programmer_PartialResponseReceived;
-            Response = _programmer.SendCommand(Command, ExecutionMillisecondsTimeout);
-            _programmer.PartialResponseReceived -= _programmer_PartialResponseReceived;
+            try
+            {
+                Response = _programmer.SendCommand(Command, ExecutionMillisecondsTimeout);
+            }
+            finally
+            {
+                _programmer.PartialResponseReceived -= _programmer_PartialResponseReceived;
+            }
             WaitPostExecutionDelay();
             OnProgressChanged(1.0);
         }
