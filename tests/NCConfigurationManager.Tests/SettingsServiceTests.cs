@@ -1,3 +1,4 @@
+using System.IO;
 using NCConfigurationManager.Modules.Gui.Properties;
 using NCConfigurationManager.Modules.Settings.Models;
 using NCConfigurationManager.Modules.Settings.Models.Exceptions;
@@ -33,6 +34,23 @@ namespace NCConfigurationManager.Tests
             var exception = Assert.Throws<SettingNotFoundException>(() => service.GetSetting<string>(SettingScope.User, "Colour"));
             Assert.Equal("Colour", exception.SettingName);
             Assert.Throws<SettingNotFoundException>(() => service.GetSetting<int>(SettingScope.User, "Language"));
+            Assert.Throws<SettingNotFoundException>(() => service.SetSetting(SettingScope.User, "Colour", "red"));
+        }
+
+        private sealed class UnwritableSource : ISettingsSource
+        {
+            public T GetSetting<T>(SettingScope scope, string name) => throw new SettingNotFoundException(scope, name);
+            public void SetSetting(SettingScope scope, string name, object value) => throw new SettingNotFoundException(scope, name);
+            public void Save() => throw new IOException("read-only");
+        }
+
+        [Fact]
+        public void FailedSaveIsReported()
+        {
+            var service = new SettingsService();
+            service.RegisterSource(new UnwritableSource());
+
+            Assert.Throws<IOException>(() => service.Save());
         }
     }
 }

@@ -73,8 +73,8 @@ namespace NCConfigurationManager.Modules.Settings.Services
                 return null;
             }
 
-            // Only the first attribute that marks user or application scope counts; the scope
-            // passed in is not compared with it.
+            // Only the first attribute that marks user or application scope counts, and it must
+            // match the scope passed in.
             SettingScope? propertyScope = null;
             foreach (var attribute in property.Attributes.Values)
             {
@@ -91,8 +91,9 @@ namespace NCConfigurationManager.Modules.Settings.Services
                 }
             }
 
-            // A property with neither scope attribute is reported as not found.
-            if (!propertyScope.HasValue)
+            // A property with neither scope attribute, or of the other scope, is reported as not
+            // found.
+            if (propertyScope != scope)
             {
                 return null;
             }

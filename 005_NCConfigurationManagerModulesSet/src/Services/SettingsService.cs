@@ -51,17 +51,24 @@ namespace NCConfigurationManager.Modules.Settings.Services
         /// <inheritdoc/>
         public void Save()
         {
-            // A failing source does not stop the others from saving, and its error is not
-            // reported.
+            // A failing source does not stop the others from saving; the first error is thrown
+            // once they are done.
+            Exception saveError = null;
             foreach (var settingsSource in this._settingsSources)
             {
                 try
                 {
                     settingsSource.Save();
                 }
-                catch (Exception)
+                catch (Exception exception)
                 {
+                    saveError = saveError ?? exception;
                 }
+            }
+
+            if (saveError != null)
+            {
+                throw saveError;
             }
         }
 
@@ -69,18 +76,20 @@ namespace NCConfigurationManager.Modules.Settings.Services
         public void SetSetting(SettingScope scope, string name, object value)
         {
             // Only the first source that accepts the value is changed; if every source throws, the
-            // call returns without error.
+            // setting is not found.
             foreach (var settingsSource in this._settingsSources)
             {
                 try
                 {
                     settingsSource.SetSetting(scope, name, value);
-                    break;
+                    return;
                 }
                 catch (Exception)
                 {
                 }
             }
+
+            throw new SettingNotFoundException(scope, name);
         }
 
         /// <inheritdoc/>
