@@ -614,7 +614,8 @@ namespace NurseCallDeviceDriverDefinitionLib
                     ProductsParameterApplicabilityFlags.UPCBABit5 | ProductsParameterApplicabilityFlags.RAC80Bit6 |
                     ProductsParameterApplicabilityFlags.B80ABit7 | ProductsParameterApplicabilityFlags.B81Bit8 |
                     ProductsParameterApplicabilityFlags.N86_2RBit12,
-                    ParameterAccessRightsFlags.UserWrite | ParameterAccessRightsFlags.FirmwareDefaultValueReset,
+                    ParameterAccessRightsFlags.UserRead | ParameterAccessRightsFlags.UserWrite |
+                    ParameterAccessRightsFlags.FirmwareDefaultValueReset,
                     string.Empty,
                     "Parameters_LowBatteryThreshold_Hint",
                     new Dictionary<string, string>
