@@ -200,8 +200,8 @@ namespace NCConfigurationManager.Modules.Gui.Controls.LongTextBox
             {
                 return false;
             }
-            // Cleared before validating; on success ErrorsChanged is raised too, so bound views
-            // drop the old error.
+            // Cleared before validating; ErrorsChanged is raised either way, so bound views drop
+            // an old error.
             _lastError = String.Empty;
             ValidationResult validationResult = _validationRule.Validate(textValue, CultureInfo.CurrentCulture);
             if (validationResult.IsValid)
@@ -217,13 +217,12 @@ namespace NCConfigurationManager.Modules.Gui.Controls.LongTextBox
                     Value = long.Parse(textValue, NumberStyle);
                 }
                 result = true;
-                ErrorsChanged?.Invoke(this, new DataErrorsChangedEventArgs("Value"));
             }
             else
             {
                 _lastError = validationResult.ErrorContent.ToString();
-                ErrorsChanged?.Invoke(this, new DataErrorsChangedEventArgs("Value"));
             }
+            ErrorsChanged?.Invoke(this, new DataErrorsChangedEventArgs("Value"));
             return result;
         }
 
