@@ -114,12 +114,12 @@ namespace NCConfigurationManager
 
         private void CleanOldLogFiles()
         {
-            var d = new DirectoryInfo(Environment.ExpandEnvironmentVariables(CrashLogFolder));
+            var crashLogDirectory = new DirectoryInfo(Environment.ExpandEnvironmentVariables(CrashLogFolder));
 
             int i = 1;
-            // Newest files come first, so the first MaxLogFiles (50) are kept and every later one
-            // is deleted. With 53 logs, the 3 oldest by write time are removed.
-            foreach (FileInfo file in d.GetFiles("*.log").OrderByDescending(f => f.LastWriteTime))
+            // Newest files come first, so the first MaxLogFiles are kept and every later one is
+            // deleted.
+            foreach (FileInfo file in crashLogDirectory.GetFiles("*.log").OrderByDescending(f => f.LastWriteTime))
             {
                 if (i > MaxLogFiles)
                 {
