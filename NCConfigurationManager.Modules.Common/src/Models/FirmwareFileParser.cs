@@ -45,8 +45,8 @@ namespace NCConfigurationManager.Modules.Common.Models
         {
             var optionBuffer = new byte[FirmwareInfoNccmOptionLength];
             // For a 1000-byte image the option byte is at 1000 - 1 - 8 - 4 = 987.
-            var options = (int)fs.Length - FirmwareInfoNccmOptionLength - FirmwareInfoLength - ChecksumLength;
-            fs.Seek(options, SeekOrigin.Begin);
+            var optionLocationAddress = (int)fs.Length - FirmwareInfoNccmOptionLength - FirmwareInfoLength - ChecksumLength;
+            fs.Seek(optionLocationAddress, SeekOrigin.Begin);
             fs.Read(optionBuffer, 0, FirmwareInfoNccmOptionLength);
             return (NccmOptionFirmwareActions.Option)optionBuffer[0];
         }

@@ -17,7 +17,7 @@ namespace NCConfigurationManager.Modules.Common.Models
         {
             // Any change to the errors raises ErrorsChanged and also refreshes HasErrors for
             // bindings.
-            _errorsContainer = _errorsContainer = new ErrorsContainer<System.Windows.Controls.ValidationResult>(propertyName => 
+            _errorsContainer = new ErrorsContainer<System.Windows.Controls.ValidationResult>(propertyName => 
             {
                 OnErrorsChanged(propertyName);
                 OnPropertyChanged(nameof(HasErrors));

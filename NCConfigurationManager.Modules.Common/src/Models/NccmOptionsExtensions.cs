@@ -6,14 +6,14 @@ namespace NCConfigurationManager.Modules.Common.Models
         /// Returns false for null info, so a null result from FromBytes passes through without an
         /// exception.
         /// </summary>
-        public static bool ApplyNccmOptionOnFirmwareInfo(this FirmwareInfo firwmareInfo, NccmOptionFirmwareActions.Option nccmFirmwareOption)
+        public static bool ApplyNccmOptionOnFirmwareInfo(this FirmwareInfo firmwareInfo, NccmOptionFirmwareActions.Option nccmFirmwareOption)
         {
-            if (firwmareInfo == null)
+            if (firmwareInfo == null)
             {
                 return false;
             }
 
-            var transformerAction = new NccmOptionFirmwareFamilyTransformerAction(firwmareInfo);
+            var transformerAction = new NccmOptionFirmwareFamilyTransformerAction(firmwareInfo);
             return transformerAction.TryApply(nccmFirmwareOption);
         }
     }

@@ -46,14 +46,14 @@ namespace NCConfigurationManager.Modules.Common.ParametersImportExport
             {
                 // Both readers see every line; their prefix tests are exact opposites, so each
                 // line is handled by exactly one of them.
-                ReadHeaderLine(ref data, line);
-                ReadParameterLine(ref data, line);
+                ReadHeaderLine(data, line);
+                ReadParameterLine(data, line);
             }
 
             return data;
         }
 
-        private void ReadParameterLine(ref ImportedDeviceInformation parameters, string line)
+        private void ReadParameterLine(ImportedDeviceInformation parameters, string line)
         {
             if (IsParameter(line))
             {
@@ -66,7 +66,7 @@ namespace NCConfigurationManager.Modules.Common.ParametersImportExport
             }
         }
 
-        private void ReadHeaderLine(ref ImportedDeviceInformation parameters, string line)
+        private void ReadHeaderLine(ImportedDeviceInformation parameters, string line)
         {
             if (IsHeaderInformation(line))
             {
@@ -110,8 +110,8 @@ namespace NCConfigurationManager.Modules.Common.ParametersImportExport
             switch (lineValues.key)
             {
                 case DeviceDetailsProduct:
-                    var productType = Enum.TryParse(value, out ProductsEnum productEnum);
-                    headerInformations.ProductType = productType ? productEnum : ProductsEnum.NotSupported;
+                    var isKnownProduct = Enum.TryParse(value, out ProductsEnum productEnum);
+                    headerInformations.ProductType = isKnownProduct ? productEnum : ProductsEnum.NotSupported;
                     break;
                 case DeviceDetailsSerialNumber:
                     // Serial numbers are written in hex by export, so they are parsed back as hex,

@@ -12,9 +12,7 @@ namespace NCConfigurationManager.Modules.Common.Services
         /// </summary>
         public ParameterDefinitionSet LoadDefinition(string path)
         {
-            ParameterDefinitionSet tmp = new ParameterDefinitionSet(NurseCallDeviceDriver.GetParameterDefinitions(), NurseCallDeviceDriver.GetCmi());
-
-            return tmp;
+            return new ParameterDefinitionSet(NurseCallDeviceDriver.GetParameterDefinitions(), NurseCallDeviceDriver.GetCmi());
         }
 
         public Task<ParameterDefinitionSet> LoadDefinitionAsync(string path)

@@ -7,36 +7,36 @@ namespace NCConfigurationManager.Modules.Common.Services
     public class HardCodedFirmwareFamilyManager : IFirmwareFamilyManager
     {
         /// <summary>
-        /// Lists every family that can be chosen; FamillyType7 is declared but never returned by
+        /// Lists every family that can be chosen; FamilyType7 is declared but never returned by
         /// either list.
         /// </summary>
         public FirmwareFamilySet LoadFamilies()
         {
             return new FirmwareFamilySet(new List<FirmwareFamily>
             {
-                FamillyType3,
-                FamillyType4,
-                FamillyType5,
-                FamillyType6,
-                FamillyType8,
-                FamillyType9,
-                FamillyType10,
+                FamilyType3,
+                FamilyType4,
+                FamilyType5,
+                FamilyType6,
+                FamilyType8,
+                FamilyType9,
+                FamilyType10,
             });
         }
 
         /// <summary>
-        /// Same as LoadFamilies but without FamillyType6, so type 6 cannot be picked for a batch.
+        /// Same as LoadFamilies but without FamilyType6, so type 6 cannot be picked for a batch.
         /// </summary>
         public FirmwareFamilySet LoadFamiliesAvailableForBatch()
         {
             return new FirmwareFamilySet(new List<FirmwareFamily>
             {
-                FamillyType3,
-                FamillyType4,
-                FamillyType5,
-                FamillyType8,
-                FamillyType9,
-                FamillyType10,
+                FamilyType3,
+                FamilyType4,
+                FamilyType5,
+                FamilyType8,
+                FamilyType9,
+                FamilyType10,
             });
         }
 
@@ -44,13 +44,13 @@ namespace NCConfigurationManager.Modules.Common.Services
         /// These are static, so both lists share the same FirmwareFamily instances, and reference
         /// comparisons between the sets hold.
         /// </summary>
-        private static readonly FirmwareFamily FamillyType3 = new FirmwareFamily(FirmwareFamilyEnum.FF3_S85_S87_B81, (ProductsEnum)262);
-        private static readonly FirmwareFamily FamillyType4 = new FirmwareFamily(FirmwareFamilyEnum.FF4_N86_N86_2R, (ProductsEnum)4112);
-        private static readonly FirmwareFamily FamillyType5 = new FirmwareFamily(FirmwareFamilyEnum.FF5_LE80_AP80_RE80, (ProductsEnum)3584);
-        private static readonly FirmwareFamily FamillyType6 = new FirmwareFamily(FirmwareFamilyEnum.FF6_PR80, (ProductsEnum)1);
-        private static readonly FirmwareFamily FamillyType7 = new FirmwareFamily(FirmwareFamilyEnum.FF7_S87_B80A, (ProductsEnum)136);
-        private static readonly FirmwareFamily FamillyType8 = new FirmwareFamily(FirmwareFamilyEnum.FF8_UPCBA_RAC80, (ProductsEnum)96);
-        private static readonly FirmwareFamily FamillyType9 = new FirmwareFamily(FirmwareFamilyEnum.FF9_S87L, (ProductsEnum)8);
-        private static readonly FirmwareFamily FamillyType10 = new FirmwareFamily(FirmwareFamilyEnum.FFA_B80A, (ProductsEnum)128);
+        private static readonly FirmwareFamily FamilyType3 = new FirmwareFamily(FirmwareFamilyEnum.FF3_S85_S87_B81, ProductsEnum.S85 | ProductsEnum.S87 | ProductsEnum.B81);
+        private static readonly FirmwareFamily FamilyType4 = new FirmwareFamily(FirmwareFamilyEnum.FF4_N86_N86_2R, ProductsEnum.N86 | ProductsEnum.N86_2R);
+        private static readonly FirmwareFamily FamilyType5 = new FirmwareFamily(FirmwareFamilyEnum.FF5_LE80_AP80_RE80, ProductsEnum.LE80 | ProductsEnum.AP80 | ProductsEnum.RE80);
+        private static readonly FirmwareFamily FamilyType6 = new FirmwareFamily(FirmwareFamilyEnum.FF6_PR80, ProductsEnum.PR80);
+        private static readonly FirmwareFamily FamilyType7 = new FirmwareFamily(FirmwareFamilyEnum.FF7_S87_B80A, ProductsEnum.S87L | ProductsEnum.B80A);
+        private static readonly FirmwareFamily FamilyType8 = new FirmwareFamily(FirmwareFamilyEnum.FF8_UPCBA_RAC80, ProductsEnum.UPCBA | ProductsEnum.RAC80);
+        private static readonly FirmwareFamily FamilyType9 = new FirmwareFamily(FirmwareFamilyEnum.FF9_S87L, ProductsEnum.S87L);
+        private static readonly FirmwareFamily FamilyType10 = new FirmwareFamily(FirmwareFamilyEnum.FFA_B80A, ProductsEnum.B80A);
     }
 }

@@ -19,8 +19,8 @@ namespace NCConfigurationManager.Modules.Common.Utilities
             {
                 // BitConverter uses the machine's byte order, so on little-endian hardware bytes
                 // 01 02 03 04 become the word 0x04030201.
-                uint bigU32 = BitConverter.ToUInt32(new byte[] { bytes[i], bytes[i + 1], bytes[i + 2], bytes[i + 3] }, 0);
-                crc = ComputeCrc32(crc, bigU32);
+                uint word = BitConverter.ToUInt32(new byte[] { bytes[i], bytes[i + 1], bytes[i + 2], bytes[i + 3] }, 0);
+                crc = ComputeCrc32(crc, word);
             }
 
             return crc;

@@ -5,14 +5,14 @@ namespace NCConfigurationManager.Modules.Common.Models.Devices
     /// </summary>
     public class BatteryLevel
     {
-        private const short ADDITIONNAL_BYTE_LOW_BATTERY = 0x80;
+        private const short ADDITIONAL_BYTE_LOW_BATTERY = 0x80;
 
         public BatteryLevel(short inputValue)
         {
             // A value of 0x80 or more carries the low-battery flag. For example, 0x85 gives
             // IsLowBattery true and Value 5.
-            IsLowBattery = inputValue >= ADDITIONNAL_BYTE_LOW_BATTERY;
-            Value = IsLowBattery ? (sbyte)(inputValue - ADDITIONNAL_BYTE_LOW_BATTERY) : inputValue;
+            IsLowBattery = inputValue >= ADDITIONAL_BYTE_LOW_BATTERY;
+            Value = IsLowBattery ? (sbyte)(inputValue - ADDITIONAL_BYTE_LOW_BATTERY) : inputValue;
         }
 
         public bool IsLowBattery { get; private set; }

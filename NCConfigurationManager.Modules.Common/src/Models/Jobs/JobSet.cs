@@ -301,9 +301,9 @@ namespace NCConfigurationManager.Modules.Common.Models.Jobs
 
         private void Job_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            if (e.PropertyName == "Duration")
+            if (e.PropertyName == nameof(Duration))
             {
-                OnPropertyChanged("Duration");
+                OnPropertyChanged(nameof(Duration));
             }
         }
 

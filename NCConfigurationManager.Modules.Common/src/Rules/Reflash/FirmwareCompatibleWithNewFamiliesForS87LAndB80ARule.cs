@@ -40,17 +40,17 @@ namespace NCConfigurationManager.Modules.Common.Rules.Reflash
 
             // Family 7 was split into 9 (S87L) and 10 (B80A). A base of 7 accepts 9 or 10 only
             // when the product matches, and a base of 9 or 10 accepts 7 for any product.
-            bool CheckAgainstOldFirmwareFamily7BeforeSplit(FirmwareFamilyEnum famillyToCheck, ProductsEnum productType)
+            bool CheckAgainstOldFirmwareFamily7BeforeSplit(FirmwareFamilyEnum familyToCheck, ProductsEnum productType)
             {
                 if (IsProductCompatible(productType) &&
                     _baseFirmwareFamily == FirmwareFamilyEnum.FF7_S87_B80A &&
-                    firmwareInfoFamily == famillyToCheck)
+                    firmwareInfoFamily == familyToCheck)
                 {
                     return true;
                 }
 
 
-                if (_baseFirmwareFamily == famillyToCheck)
+                if (_baseFirmwareFamily == familyToCheck)
                 {
                     return firmwareInfoFamily == FirmwareFamilyEnum.FF7_S87_B80A;
                 }

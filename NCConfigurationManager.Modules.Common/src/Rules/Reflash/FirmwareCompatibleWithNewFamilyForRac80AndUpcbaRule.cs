@@ -6,9 +6,9 @@ namespace NCConfigurationManager.Modules.Common.Rules.Reflash
 {
     public class FirmwareCompatibleWithNewFamilyForRac80AndUpcbaRule : IFirmwareCompatibilityRule
     {
-        private const int InitialFamilyTypeForProducts = 3;
-        private const int NewFamilyTypeForProducts = 8;
-        private const int FirmwareBuildNumberWhenChangeOccured = 1356;
+        private const int InitialFamilyTypeForProducts = (int)FirmwareFamilyEnum.FF3_S85_S87_B81;
+        private const int NewFamilyTypeForProducts = (int)FirmwareFamilyEnum.FF8_UPCBA_RAC80;
+        private const int FirmwareBuildNumberWhenChangeOccurred = 1356;
         private readonly IDeviceInfo _currentDeviceInfo;
 
         public FirmwareCompatibleWithNewFamilyForRac80AndUpcbaRule(IDeviceInfo currentDeviceInfo)
@@ -48,7 +48,7 @@ namespace NCConfigurationManager.Modules.Common.Rules.Reflash
 
         private static bool IsOldFirmwareBeforeFamilyChanged(FirmwareInfo firmwareInfo)
         {
-            return firmwareInfo.BuildNumber < FirmwareBuildNumberWhenChangeOccured
+            return firmwareInfo.BuildNumber < FirmwareBuildNumberWhenChangeOccurred
                    && firmwareInfo.FirmwareFamily == InitialFamilyTypeForProducts;
         }
 
