@@ -1,3 +1,4 @@
+using NCConfigurationManager.Modules.SerialCommunication.Constants;
 using NCConfigurationManager.Modules.SerialCommunication.Services;
 using NCConfigurationManager.Modules.SerialCommunication.Utilities;
 using System;
@@ -6,16 +7,16 @@ namespace NCConfigurationManager.Modules.SerialCommunication.Models.Commands
 {
     public abstract class AbstractGetInfoCommand : RD2SCommand<RD2SInfo>
     {
-        private const string _cmd = "getinfo";
+        private const string CommandName = "getinfo";
 
         /// <summary>
         /// Uses a 10 s timeout and a 300 ms delay after execution.
         /// </summary>
-        protected AbstractGetInfoCommand(IRD2SProgrammer programmer) : base(programmer, "getinfo", 10000, 300)
+        protected AbstractGetInfoCommand(IRD2SProgrammer programmer) : base(programmer, CommandName, DefaultExecutionTimeoutMilliseconds, PR80CommunicationConfiguration.GetInfoPostExecutionDelayMilliseconds)
         {
         }
 
-        protected AbstractGetInfoCommand(IRD2SProgrammer programmer, uint uid) : base(programmer, "getinfo", uid, 10000, 300)
+        protected AbstractGetInfoCommand(IRD2SProgrammer programmer, uint uid) : base(programmer, CommandName, uid, DefaultExecutionTimeoutMilliseconds, PR80CommunicationConfiguration.GetInfoPostExecutionDelayMilliseconds)
         {
             _args = new string[] {uid.ToString()};
         }
@@ -28,7 +29,7 @@ namespace NCConfigurationManager.Modules.SerialCommunication.Models.Commands
         {
             var parametersParser = new RD2SParametersParser();
             var firmwareVersion = "";
-            var cmi = Int16.Parse("0");
+            short cmi = 0;
             var parameters = parametersParser.Parse(Response);
             if (parameters.ContainsKey("FW"))
             {

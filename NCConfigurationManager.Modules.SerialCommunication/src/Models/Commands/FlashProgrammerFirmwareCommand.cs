@@ -1,3 +1,4 @@
+using NCConfigurationManager.Modules.SerialCommunication.Constants;
 using NCConfigurationManager.Modules.SerialCommunication.Services;
 
 namespace NCConfigurationManager.Modules.SerialCommunication.Models.Commands
@@ -7,7 +8,7 @@ namespace NCConfigurationManager.Modules.SerialCommunication.Models.Commands
         /// <summary>
         /// The "p" argument targets the programmer itself rather than a device.
         /// </summary>
-        public FlashProgrammerFirmwareCommand(IRD2SProgrammer programmer, bool keepUserSettings = true) : base(programmer, "ldfw", 120000)
+        public FlashProgrammerFirmwareCommand(IRD2SProgrammer programmer, bool keepUserSettings = true) : base(programmer, "ldfw", PR80CommunicationConfiguration.FlashFirmwareExecutionMillisecondsTimeout)
         {
             _args = new string[] {"p", keepUserSettings ? "1" : "0"};
         }

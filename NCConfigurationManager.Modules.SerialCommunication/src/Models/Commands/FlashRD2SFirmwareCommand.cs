@@ -1,4 +1,5 @@
 using NCConfigurationManager.Modules.Common.Models;
+using NCConfigurationManager.Modules.SerialCommunication.Constants;
 using NCConfigurationManager.Modules.SerialCommunication.Services;
 using System;
 using System.Text.RegularExpressions;
@@ -17,7 +18,7 @@ namespace NCConfigurationManager.Modules.SerialCommunication.Models.Commands
         /// The block count uses 128-byte blocks, the same size LoadFirmwareCommand sends, so that
         /// progress matches the device's block numbers.
         /// </summary>
-        public FlashRD2SFirmwareCommand(IRD2SProgrammer programmer, uint uid, bool keepUserSettings, string filePath) : base(programmer, "ldfw", uid, 120000)
+        public FlashRD2SFirmwareCommand(IRD2SProgrammer programmer, uint uid, bool keepUserSettings, string filePath) : base(programmer, "ldfw", uid, PR80CommunicationConfiguration.FlashFirmwareExecutionMillisecondsTimeout)
         {
             var firmwareFile = new FirmwareFile(filePath);
             _fileTotalBlockCount = firmwareFile.GetTotalBlockCount(128);

@@ -1,4 +1,5 @@
 using NCConfigurationManager.Modules.Common.Utilities;
+using NCConfigurationManager.Modules.SerialCommunication.Constants;
 using NCConfigurationManager.Modules.SerialCommunication.Services;
 using System;
 using System.IO;
@@ -10,7 +11,7 @@ namespace NCConfigurationManager.Modules.SerialCommunication.Models.Commands
         private const int BufferSize = 128;
         private readonly string _filePath;
 
-        public LoadFirmwareCommand(IRD2SProgrammer programmer, string filePath) : base(programmer, "ldfw", 60000)
+        public LoadFirmwareCommand(IRD2SProgrammer programmer, string filePath) : base(programmer, "ldfw", PR80CommunicationConfiguration.LoadFirmwareExecutionTimeoutMilliseconds)
         {
             _filePath = filePath;
         }

@@ -4,7 +4,7 @@ namespace NCConfigurationManager.Modules.SerialCommunication.Models.Commands
 {
     public class LoadFirmwareEndCommand : RD2SCommand
     {
-        public LoadFirmwareEndCommand(IRD2SProgrammer programmer) : base(programmer, "ldfw", 10000, 0, "e")
+        public LoadFirmwareEndCommand(IRD2SProgrammer programmer) : base(programmer, "ldfw", DefaultExecutionTimeoutMilliseconds, DefaultPostExecutionMillisecondsDelay, "e")
         {
         }
     }

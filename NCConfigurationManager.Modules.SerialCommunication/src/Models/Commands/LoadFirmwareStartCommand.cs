@@ -4,7 +4,7 @@ namespace NCConfigurationManager.Modules.SerialCommunication.Models.Commands
 {
     public class LoadFirmwareStartCommand : RD2SCommand
     {
-        public LoadFirmwareStartCommand(IRD2SProgrammer programmer) : base(programmer, "ldfw", 10000, 0, "s")
+        public LoadFirmwareStartCommand(IRD2SProgrammer programmer) : base(programmer, "ldfw", DefaultExecutionTimeoutMilliseconds, DefaultPostExecutionMillisecondsDelay, "s")
         {
         }
     }

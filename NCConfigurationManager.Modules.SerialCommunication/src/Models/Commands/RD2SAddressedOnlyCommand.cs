@@ -4,7 +4,7 @@ namespace NCConfigurationManager.Modules.SerialCommunication.Models.Commands
 {
     public class RD2SAddressedOnlyCommand : RD2SCommand
     {
-        public RD2SAddressedOnlyCommand(IRD2SProgrammer programmer, string command, uint uid, int executionMillisecondsTimeout = 10000, int postExecutionMillisecondsDelay = 0, params string[] args) : 
+        public RD2SAddressedOnlyCommand(IRD2SProgrammer programmer, string command, uint uid, int executionMillisecondsTimeout = DefaultExecutionTimeoutMilliseconds, int postExecutionMillisecondsDelay = DefaultPostExecutionMillisecondsDelay, params string[] args) : 
             base(programmer, command, uid, executionMillisecondsTimeout, postExecutionMillisecondsDelay, args)
         {
         }
@@ -12,7 +12,7 @@ namespace NCConfigurationManager.Modules.SerialCommunication.Models.Commands
     
     public abstract class RD2SAddressedOnlyCommand<T> : RD2SCommand<T>
     {
-        protected RD2SAddressedOnlyCommand(IRD2SProgrammer programmer, string command, uint uid, int executionMillisecondsTimeout = 10000, int postExecutionMillisecondsDelay = 0, params string[] args) : 
+        protected RD2SAddressedOnlyCommand(IRD2SProgrammer programmer, string command, uint uid, int executionMillisecondsTimeout = DefaultExecutionTimeoutMilliseconds, int postExecutionMillisecondsDelay = DefaultPostExecutionMillisecondsDelay, params string[] args) : 
             base(programmer, command, uid, executionMillisecondsTimeout, postExecutionMillisecondsDelay, args)
         {
         }

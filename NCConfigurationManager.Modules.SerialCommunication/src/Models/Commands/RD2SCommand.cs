@@ -8,7 +8,7 @@ namespace NCConfigurationManager.Modules.SerialCommunication.Models.Commands
     public class RD2SCommand : ICommand
     {
         protected const int DefaultExecutionTimeoutMilliseconds = PR80CommunicationConfiguration.DefaultExecutionTimeoutMilliseconds;
-        protected const int DefaultPostExecutionMillisecondsTimeout = PR80CommunicationConfiguration.DefaultPostExecutionDelayMilliseconds;
+        protected const int DefaultPostExecutionMillisecondsDelay = PR80CommunicationConfiguration.DefaultPostExecutionDelayMilliseconds;
 
         protected readonly IRD2SProgrammer _programmer;
         protected readonly String _command;
@@ -29,7 +29,7 @@ namespace NCConfigurationManager.Modules.SerialCommunication.Models.Commands
 
         public RD2SCommand(IRD2SProgrammer programmer, string command, 
                             int executionMillisecondsTimeout = DefaultExecutionTimeoutMilliseconds, 
-                            int postExecutionMillisecondsDelay = DefaultPostExecutionMillisecondsTimeout, 
+                            int postExecutionMillisecondsDelay = DefaultPostExecutionMillisecondsDelay, 
                             params String[] args)
         {
             _programmer = programmer;

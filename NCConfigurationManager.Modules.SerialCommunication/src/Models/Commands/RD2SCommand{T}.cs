@@ -16,7 +16,7 @@ namespace NCConfigurationManager.Modules.SerialCommunication.Models.Commands
         protected RD2SCommand(IRD2SProgrammer programmer,
                                 string command,
                                 int executionMillisecondsTimeout = DefaultExecutionTimeoutMilliseconds,
-                                int postExecutionMillisecondsDelay = DefaultPostExecutionMillisecondsTimeout,
+                                int postExecutionMillisecondsDelay = DefaultPostExecutionMillisecondsDelay,
                                 params String[] args)
             : base(programmer, command, executionMillisecondsTimeout, postExecutionMillisecondsDelay, args)
         {
@@ -24,7 +24,7 @@ namespace NCConfigurationManager.Modules.SerialCommunication.Models.Commands
 
         protected RD2SCommand(IRD2SProgrammer programmer, string command, UInt32 uid, 
                                 int executionMillisecondsTimeout = DefaultExecutionTimeoutMilliseconds,
-                                int postExecutionMillisecondsDelay = DefaultPostExecutionMillisecondsTimeout,
+                                int postExecutionMillisecondsDelay = DefaultPostExecutionMillisecondsDelay,
                                 params String[] args)
             : base(programmer, command, uid, executionMillisecondsTimeout, postExecutionMillisecondsDelay, args)
         {

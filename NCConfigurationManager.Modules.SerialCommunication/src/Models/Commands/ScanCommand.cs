@@ -5,7 +5,7 @@ namespace NCConfigurationManager.Modules.SerialCommunication.Models.Commands
 {
     public class ScanCommand: RD2SCommand<RD2SDevices>
     {
-        public ScanCommand(IRD2SProgrammer programmer) : base(programmer, "scan", 10000)
+        public ScanCommand(IRD2SProgrammer programmer) : base(programmer, "scan", DefaultExecutionTimeoutMilliseconds)
         {
         }
 

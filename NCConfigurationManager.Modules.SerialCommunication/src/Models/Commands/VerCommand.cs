@@ -6,7 +6,7 @@ namespace NCConfigurationManager.Modules.SerialCommunication.Models.Commands
 {
     public class VerCommand: RD2SCommand<PR80Info>
     {
-        public VerCommand(IRD2SProgrammer programmer) : base(programmer, "ver", 10000)
+        public VerCommand(IRD2SProgrammer programmer) : base(programmer, "ver", DefaultExecutionTimeoutMilliseconds)
         {
         }
 

@@ -1,4 +1,5 @@
 using NCConfigurationManager.Modules.SerialCommunication.Models.Responses;
+using NCConfigurationManager.Modules.SerialCommunication.Constants;
 using NCConfigurationManager.Modules.SerialCommunication.Services;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -18,7 +19,7 @@ namespace NCConfigurationManager.Modules.SerialCommunication.Models.Commands
         private static readonly Regex _parametersRegex;
         static WriteCommand()
         {
-            var programmerBufferSize = 280;
+            var programmerBufferSize = PR80CommunicationConfiguration.MaxCommandLength;
             // 280 − 5 − 11 − 2 = 262 characters of parameters per write.
             var maxParametersLength = programmerBufferSize - CommandName.Length - 11 /*length of uid*/- 2 /*Space separator between parameters*/;
             // Greedily takes the longest prefix, up to the limit, that ends in ';', so a parameter
