@@ -1,5 +1,3 @@
-using static NurseCallDeviceDriverDefinitionLib.Models.Definition.ProductsDefaultValues;
-
 namespace NurseCallDeviceDriverDefinitionLib.Models.Definition
 {
     /// <summary>

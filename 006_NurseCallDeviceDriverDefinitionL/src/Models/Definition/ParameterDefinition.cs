@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
-using static NurseCallDeviceDriverDefinitionLib.Models.Definition.ProductsDefaultValues;
 
 namespace NurseCallDeviceDriverDefinitionLib.Models.Definition
 {
