@@ -9,7 +9,7 @@ namespace NCConfigurationManager.Modules.Gui.Models
     public class ApplicationCommands : IApplicationCommands
     {
         public CompositeCommand ConnectProgrammer { get; } = new CompositeCommand();
-        public CompositeCommand DisonnectProgrammer { get; } = new CompositeCommand();
+        public CompositeCommand DisconnectProgrammer { get; } = new CompositeCommand();
         public CompositeCommand RefreshProgrammers { get; } = new CompositeCommand();
 
         public CompositeCommand ReadInfoAndParameters { get; } = new CompositeCommand();

@@ -12,7 +12,7 @@ namespace NCConfigurationManager.Modules.Gui.Models
         /// <summary>
         /// The member name is spelled as it stands; bindings must use this exact spelling.
         /// </summary>
-        CompositeCommand DisonnectProgrammer { get; }
+        CompositeCommand DisconnectProgrammer { get; }
         CompositeCommand RefreshProgrammers { get; }
         CompositeCommand ReadInfoAndParameters { get; }
         CompositeCommand ResetParameters { get; }

@@ -11,7 +11,7 @@ namespace NCConfigurationManager.Modules.Gui.Services
     {
         AboutWindow CreateAboutWindow();
         BatchJobCreationWindow  CreateBatchJobCreationWindow();
-        ReadOnlyR2DSParametersViewerWindow CreateParametersViewerWindow();
+        ReadOnlyRD2SParametersViewerWindow CreateParametersViewerWindow();
         FlashFirmwareWindow CreateFlashFirmwareWindow();
         ProgrammerShellWindow CreateProgrammerShellWindow();
         IDevice SelectOneOfDevicesWindow();

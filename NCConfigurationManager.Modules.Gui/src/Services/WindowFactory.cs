@@ -38,9 +38,9 @@ namespace NCConfigurationManager.Modules.Gui.Services
             return _serviceLocator.TryResolve<ProgrammerShellWindow>();
         }
 
-        public ReadOnlyR2DSParametersViewerWindow CreateParametersViewerWindow()
+        public ReadOnlyRD2SParametersViewerWindow CreateParametersViewerWindow()
         {
-            return _serviceLocator.TryResolve<ReadOnlyR2DSParametersViewerWindow>();
+            return _serviceLocator.TryResolve<ReadOnlyRD2SParametersViewerWindow>();
         }
 
 

@@ -70,7 +70,7 @@ public class ProgrammerSelectorViewModel : BindableBase
             .ObservesProperty(() => IsProgrammerActionInProgress);
 
         applicationCommands.ConnectProgrammer.RegisterCommand(_connectCommand);
-        applicationCommands.DisonnectProgrammer.RegisterCommand(_disconnectCommand);
+        applicationCommands.DisconnectProgrammer.RegisterCommand(_disconnectCommand);
         applicationCommands.RefreshProgrammers.RegisterCommand(_refreshCommand);
         
         // The call is not awaited; the constructor returns while the port scan runs, and

@@ -5,7 +5,7 @@ namespace NCConfigurationManager.Modules.Gui.Extensions
     /// <summary>
     /// Batch type enumeration extensions.
     /// </summary>
-    public static class BatchTypeExtansions
+    public static class BatchTypeExtensions
     {
         /// <summary>
         /// Translation key for batch type (i.e. read, write or reflash).

@@ -7,9 +7,9 @@ using System.Linq;
 namespace NCConfigurationManager.Modules.Gui.ViewModels
 {
     /// <summary>
-    /// Create a view model for displaying R2DS parameters in read-only mode
+    /// Create a view model for displaying RD2S parameters in read-only mode
     /// </summary>
-    public class ReadOnlyR2DSParametersViewerMainViewModel : RD2SDataViewModel
+    public class ReadOnlyRD2SParametersViewerMainViewModel : RD2SDataViewModel
     {
         private readonly IApplicationState _originalApplicationState;
         /// <summary>
@@ -17,7 +17,7 @@ namespace NCConfigurationManager.Modules.Gui.ViewModels
         /// keeps separate state. The original state is kept to synchronise two properties in
         /// opposite directions.
         /// </summary>
-        public ReadOnlyR2DSParametersViewerMainViewModel(IApplicationState applicationState,
+        public ReadOnlyRD2SParametersViewerMainViewModel(IApplicationState applicationState,
                                                          ILocalizationService localizationService,
                                                          ProductsManagerService productsManagerService)
                                                          : base(GetApplicationStateForReadOnly(applicationState, localizationService), localizationService, productsManagerService)
@@ -32,7 +32,7 @@ namespace NCConfigurationManager.Modules.Gui.ViewModels
         /// </summary>
         public string RawHeaders => string.Join("\r\n", ApplicationState.LastViewedRawHeaders);
 
-        private static IApplicationState GetApplicationStateForReadOnly(IApplicationState applicationState, ILocalizationService localizationService) => new ReadOnlyRD2SParamwetersViewerState(applicationState, localizationService);
+        private static IApplicationState GetApplicationStateForReadOnly(IApplicationState applicationState, ILocalizationService localizationService) => new ReadOnlyRD2SParametersViewerState(applicationState, localizationService);
 
 
         /// <summary>

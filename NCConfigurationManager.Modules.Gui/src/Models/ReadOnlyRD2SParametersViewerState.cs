@@ -7,9 +7,9 @@ namespace NCConfigurationManager.Modules.Gui.Models
     /// Standalone state for the read-only viewer, seeded from the last viewed parameters of the
     /// main state.
     /// </summary>
-    public class ReadOnlyRD2SParamwetersViewerState : ApplicationState
+    public class ReadOnlyRD2SParametersViewerState : ApplicationState
     {
-        public ReadOnlyRD2SParamwetersViewerState(IApplicationState applicationState, ILocalizationService localizationService) :base(localizationService)
+        public ReadOnlyRD2SParametersViewerState(IApplicationState applicationState, ILocalizationService localizationService) :base(localizationService)
         {
             ApplicationMode = applicationState.ApplicationMode;
             ParameterNumberModeEnabled = applicationState.ParameterNumberModeEnabled;

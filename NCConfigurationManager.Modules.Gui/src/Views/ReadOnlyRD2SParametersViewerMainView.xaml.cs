@@ -2,9 +2,9 @@ using System.Windows.Controls;
 
 namespace NCConfigurationManager.Modules.Gui.Views
 {
-    public partial class ReadOnlyR2DSParametersViewerMainView : UserControl
+    public partial class ReadOnlyRD2SParametersViewerMainView : UserControl
     {
-        public ReadOnlyR2DSParametersViewerMainView()
+        public ReadOnlyRD2SParametersViewerMainView()
         {
             InitializeComponent();
         }

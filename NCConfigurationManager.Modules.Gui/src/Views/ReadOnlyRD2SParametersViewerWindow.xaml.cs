@@ -5,9 +5,9 @@ namespace NCConfigurationManager.Modules.Gui.Views
     /// <summary>
     /// Shows the parameters of a saved file, read-only.
     /// </summary>
-    public partial class ReadOnlyR2DSParametersViewerWindow : Window
+    public partial class ReadOnlyRD2SParametersViewerWindow : Window
     {
-        public ReadOnlyR2DSParametersViewerWindow()
+        public ReadOnlyRD2SParametersViewerWindow()
         {
             InitializeComponent();
         }
