@@ -27,7 +27,7 @@ namespace NCConfigurationManager.Modules.Gui.Converters
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
             // One-way only; any binding that writes back to the source ends in this exception.
-            throw new InvalidOperationException("EmptyCollectionToBoolConverter can only be used OneWay.");
+            throw new InvalidOperationException("IntIsNotHigherZeroToBoolConverter can only be used OneWay.");
         }
     }
 }

@@ -30,7 +30,7 @@ namespace NCConfigurationManager.Modules.Gui.Converters
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
             // One-way only; converting a visibility back to a string is not supported and throws.
-            throw new InvalidOperationException("IsStringNullOrEmptyConverter can only be used OneWay.");
+            throw new InvalidOperationException("IsStringNullOrEmptyVisibilityConverter can only be used OneWay.");
         }
     }
 }

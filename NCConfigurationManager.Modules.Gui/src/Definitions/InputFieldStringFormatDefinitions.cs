@@ -53,17 +53,17 @@ namespace NCConfigurationManager.Modules.Gui.Definitions
         public static string ToBinary(this long value, string format)
         {
             // A negative value gives its full 64-digit two's complement form.
-            var shift = Convert.ToString(value, 2);
+            var binary = Convert.ToString(value, 2);
 
             // The digits after the first character set the minimum width. For example, 5 with "B8"
             // gives "00000101". Longer results are never cut, and a non-numeric suffix leaves the
             // result unpadded.
             if ((format.Length > 1) && int.TryParse(format.Substring(1), out var digits))
             {
-                shift = shift.PadLeft(digits, '0');
+                binary = binary.PadLeft(digits, '0');
             }
 
-            return shift;
+            return binary;
         }
     }
 }

@@ -13,7 +13,7 @@ namespace NCConfigurationManager.Modules.Gui.ViewModels
     {
         private readonly ProductsManagerService _productsManagerService;
         private readonly IEventAggregator _eventAggregator;
-        private NCConfigurationManager.Modules.Common.Models.Devices.IDevice? _result;
+        private NCConfigurationManager.Modules.Common.Models.Devices.IDevice? _selectedDevice;
 
         public DevicesWindowViewModel(INearbyDevices? nearbyDevices, ProductsManagerService productsManagerService, IEventAggregator eventAggregator)
         {
@@ -33,13 +33,13 @@ namespace NCConfigurationManager.Modules.Gui.ViewModels
         {
             get
             {
-                return _result;
+                return _selectedDevice;
             }
             // Every assignment publishes SelectDeviceEvent, even for null or an unchanged value.
             set
             {
-                _result = value;
-                _eventAggregator.GetEvent<SelectDeviceEvent>().Publish(_result);
+                _selectedDevice = value;
+                _eventAggregator.GetEvent<SelectDeviceEvent>().Publish(_selectedDevice);
             }
         }
     }

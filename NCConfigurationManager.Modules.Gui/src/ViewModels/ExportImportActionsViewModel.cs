@@ -28,7 +28,7 @@ namespace NCConfigurationManager.Modules.Gui.ViewModels
             IWindowFactory windowFactory, INotificationService notificationService,
             IJobService jobService, IFileNameWindowSelection filenameWindowSelection)
         {
-            this.filenameWindowSelection = filenameWindowSelection;
+            _filenameWindowSelection = filenameWindowSelection;
             ApplicationState = applicationState;
             _localizationService = localizationService;
             _notificationService = notificationService;
@@ -162,7 +162,7 @@ namespace NCConfigurationManager.Modules.Gui.ViewModels
 
             // The job takes the state object itself, not a snapshot, so it sees whatever the state
             // holds when it runs.
-            var job = new ImportRD2SParametersJobSet(_applicationState, _exportImportService, _notificationService, filenameWindowSelection);
+            var job = new ImportRD2SParametersJobSet(_applicationState, _exportImportService, _notificationService, _filenameWindowSelection);
             _jobService.Enqueue(job);
         }
 
@@ -173,7 +173,7 @@ namespace NCConfigurationManager.Modules.Gui.ViewModels
                 return;
             }
 
-            var job = new ExportRD2SParametersJobSet(_applicationState, _exportImportService, _notificationService, filenameWindowSelection);
+            var job = new ExportRD2SParametersJobSet(_applicationState, _exportImportService, _notificationService, _filenameWindowSelection);
             _jobService.Enqueue(job);
         }
 
@@ -187,7 +187,7 @@ namespace NCConfigurationManager.Modules.Gui.ViewModels
             // Unlike import and export, viewing also needs the window factory to open the
             // read-only parameter viewer.
             var job = new OpenReadOnlyViewerRD2SParametersJobSet(_applicationState, _exportImportService,
-                _windowFactory, _notificationService, filenameWindowSelection);
+                _windowFactory, _notificationService, _filenameWindowSelection);
             _jobService.Enqueue(job);
         }
 
@@ -267,7 +267,7 @@ namespace NCConfigurationManager.Modules.Gui.ViewModels
         private readonly IExportImportService _exportImportService;
         private readonly IJobService _jobService;
         private readonly IWindowFactory _windowFactory;
-        private readonly IFileNameWindowSelection filenameWindowSelection;
+        private readonly IFileNameWindowSelection _filenameWindowSelection;
         private readonly DelegateCommand _importCommand;
         private readonly DelegateCommand _exportCommand;
         private readonly DelegateCommand _viewCommand;

@@ -206,18 +206,18 @@ public class ModeActionsViewModel : BindableBase
     private void OnOpenProgrammerShellWindow()
     {
         // The owner is the main window so that the shell stays above it and closes with it.
-        var firmwareDevelopmentWindow = (Window)_windowFactory.CreateProgrammerShellWindow();
-        firmwareDevelopmentWindow.Owner = System.Windows.Application.Current.MainWindow;
+        var programmerShellWindow = (Window)_windowFactory.CreateProgrammerShellWindow();
+        programmerShellWindow.Owner = System.Windows.Application.Current.MainWindow;
         // The flag is set before Show so that the command is already disabled if a second click is
         // processed while the window is opening.
         _applicationState.IsProgrammerShellOpen = true;
-        firmwareDevelopmentWindow.Show();
+        programmerShellWindow.Show();
         // The handler detaches itself on close, so reopening the window does not accumulate
         // subscriptions.
-        firmwareDevelopmentWindow.Closed += ProgrammerShellFirmwareWindow_Closed;
+        programmerShellWindow.Closed += ProgrammerShellWindow_Closed;
     }    
     
-    private void ProgrammerShellFirmwareWindow_Closed(object sender, EventArgs e)
+    private void ProgrammerShellWindow_Closed(object sender, EventArgs e)
     {
         // Only a ProgrammerShellWindow sender clears the flag; any other sender leaves the shell
         // marked as open.
@@ -227,7 +227,7 @@ public class ModeActionsViewModel : BindableBase
         }
 
         _applicationState.IsProgrammerShellOpen = false;
-        window.Closed -= ProgrammerShellFirmwareWindow_Closed;
+        window.Closed -= ProgrammerShellWindow_Closed;
     }
     
     private bool CanOpenProgrammerShellWindow()

@@ -122,7 +122,7 @@ namespace NCConfigurationManager.Modules.Gui.ViewModels
 
                 // The cache must be cleared before BatteryIcon is raised, so the getter recomputes
                 // from the new info set.
-                ResetBatterIcon();
+                ResetBatteryIcon();
                 RaisePropertyChanged(nameof(BatteryIcon));
                 RaisePropertyChanged(nameof(IsLowBattery));
             }
@@ -153,7 +153,7 @@ namespace NCConfigurationManager.Modules.Gui.ViewModels
 
         #region Battery
 
-        private void ResetBatterIcon()
+        private void ResetBatteryIcon()
         {
             _batteryIcon = null;
         }

@@ -55,7 +55,7 @@ namespace NCConfigurationManager.Modules.Gui.Controls.LongTextBox
             this.PreviewDrop += LongTextBox_PreviewDrop;
             this.PreviewTextInput += LongTextBox_PreviewTextInput;
             this.KeyUp += LongTextBox_KeyUp;
-            DataObject.AddPastingHandler(this, LongTextBox_PastHangler);
+            DataObject.AddPastingHandler(this, LongTextBox_PasteHandler);
 
             HorizontalAlignment = HorizontalAlignment.Stretch;
             HorizontalContentAlignment = HorizontalAlignment.Right;
@@ -115,14 +115,14 @@ namespace NCConfigurationManager.Modules.Gui.Controls.LongTextBox
 
         private static void ValuePropertyChanged (DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            var l = d as LongTextBox;
-            if (l != null)
+            var longTextBox = d as LongTextBox;
+            if (longTextBox != null)
             {
                 // Skipped while focused so a value written during typing does not reformat the
                 // text under the caret.
-                if (!l.IsFocused)
+                if (!longTextBox.IsFocused)
                 {
-                    l.Text = l.ValueFormated();
+                    longTextBox.Text = longTextBox.ValueFormatted();
                 }
             }
         }
@@ -142,15 +142,15 @@ namespace NCConfigurationManager.Modules.Gui.Controls.LongTextBox
             // Built here, not in the constructor, because bound FormatString, NumberStyle and
             // limits are only known once loaded.
             _validationRule = new StringFormatToNumberValidationRule(FormatString, NumberStyle, MinValue, MaxValue);
-            Text = ValueFormated();
+            Text = ValueFormatted();
         }
 
         private void LongTextBox_LostFocus (object sender, RoutedEventArgs e)
         {
-            Text = ValueFormated();
+            Text = ValueFormatted();
         }
 
-        private void LongTextBox_PastHangler (object sender, DataObjectPastingEventArgs e)
+        private void LongTextBox_PasteHandler (object sender, DataObjectPastingEventArgs e)
         {
             if (e.DataObject.GetDataPresent(typeof(String)))
             {
@@ -242,7 +242,7 @@ namespace NCConfigurationManager.Modules.Gui.Controls.LongTextBox
             return SetAndValidateNewValue(val);
         }
 
-        private string ValueFormated ()
+        private string ValueFormatted ()
         {
             if (InputFieldStringFormatDefinitions.IsBinary(FormatString))
             {

@@ -12,8 +12,8 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
             string translationKey,
            IFileNameWindowSelection filenameWindowSelection,
            string filter,
-           string intialDirectory = null)
-            : base(translationKey, () => filenameWindowSelection.GetOpenedFileName(filter, intialDirectory))
+           string initialDirectory = null)
+            : base(translationKey, () => filenameWindowSelection.GetOpenedFileName(filter, initialDirectory))
         { }
     }
 }

@@ -11,7 +11,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
         private readonly INotificationService _notificationService;
         private bool HasCompletedWithoutWarning { get; set; } = true;
 
-        public ImportRD2SParametersJobSet(IApplicationState applicationState, Common.ParametersImportExport.IExportImportService ImportImportService, INotificationService notificationService, IFileNameWindowSelection filenameWindowSelection)
+        public ImportRD2SParametersJobSet(IApplicationState applicationState, Common.ParametersImportExport.IExportImportService exportImportService, INotificationService notificationService, IFileNameWindowSelection filenameWindowSelection)
             : base("JobSet.ImportRD2SParameters", filenameWindowSelection, "NCCM file(*.n2cma)|*.n2cma")
         {
             _notificationService = notificationService;
@@ -22,7 +22,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
 
             if (HasValidFile)
             {
-                AddImportJob(applicationState, ImportImportService, SelectedFilePath);
+                AddImportJob(applicationState, exportImportService, SelectedFilePath);
             }
         }
 

@@ -14,11 +14,11 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
     /// </summary>
     public class OpenReadOnlyViewerRD2SParametersJobSet : AbstractOpenFileSelectionJobSet
     {
-        public OpenReadOnlyViewerRD2SParametersJobSet(IApplicationState applicationState, IExportImportService ImportImportService, IWindowFactory windowFactory, INotificationService notificationService, IFileNameWindowSelection filenameWindowSelection) : base("JobSet.ViewRD2SParameters", filenameWindowSelection, "NCCM file(*.n2cma)|*.n2cma")
+        public OpenReadOnlyViewerRD2SParametersJobSet(IApplicationState applicationState, IExportImportService exportImportService, IWindowFactory windowFactory, INotificationService notificationService, IFileNameWindowSelection filenameWindowSelection) : base("JobSet.ViewRD2SParameters", filenameWindowSelection, "NCCM file(*.n2cma)|*.n2cma")
         {
             if (HasValidFile)
             {
-                IImportedParametersInfo parametersInfoFromImport = ImportImportService.Import(SelectedFilePath);
+                IImportedParametersInfo parametersInfoFromImport = exportImportService.Import(SelectedFilePath);
 
                 // A null import result leaves Status unchanged, so the job set is not marked
                 // successful and no window opens.

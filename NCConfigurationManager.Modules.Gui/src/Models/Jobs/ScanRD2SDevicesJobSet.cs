@@ -112,10 +112,10 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
         {
             if (OnScanCancelled != null)
             {
-                Action stopHasInitialised = new Action(() => { OnScanCancelled?.Invoke(); });
+                Action scanCancelled = new Action(() => { OnScanCancelled?.Invoke(); });
 
                 // Subscribers are invoked on the UI thread because they may touch bound UI state.
-                Application.Current.Dispatcher.Invoke(stopHasInitialised);
+                Application.Current.Dispatcher.Invoke(scanCancelled);
             }
         }
 

@@ -6,11 +6,11 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
     {
         public SendCommandJobSet(IApplicationState applicationState, string command) : base("JobSet.SendCommand")
         {
-            var SendCommandJob = new SendCommandJob(applicationState, command);
+            var sendCommandJob = new SendCommandJob(applicationState, command);
 
             // A null command is shown as an empty details string.
             Details = command ?? "";
-            AddJob(SendCommandJob);
+            AddJob(sendCommandJob);
         }
     }
 }

@@ -10,10 +10,10 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
         /// </summary>
         public SetApplicationModeJobSet(IApplicationState applicationState, ApplicationMode applicationMode) : base("JobSet.SetApplicationMode")
         {
-            var SetApplicationModeJob = new SetApplicationModeJob(applicationState, applicationMode);
+            var setApplicationModeJob = new SetApplicationModeJob(applicationState, applicationMode);
 
             Details = string.Format("{0}", applicationMode);
-            AddJob(SetApplicationModeJob);
+            AddJob(setApplicationModeJob);
         }
     }
 }

@@ -10,8 +10,8 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
         public StartBatchJobJobSet(IApplicationState applicationState) : base("JobSet.StartBatchJob")
         {
             
-            var getInfoJob = new StartBatchJobJob(applicationState);
-            AddJob(getInfoJob);
+            var startBatchJobJob = new StartBatchJobJob(applicationState);
+            AddJob(startBatchJobJob);
         }
     }
 }

@@ -14,7 +14,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
 
         public ToggleBatchModeJobSet(IApplicationState applicationState, IBatchJobFactory batchJobFactory, BatchJobConfiguration batchJobConfiguration, ProductsManagerService productsManagerService) : base("JobSet.ToggleBatchMode")
         {
-            var SendCommandJob = new ToggleBatchModeJob(applicationState, batchJobFactory, batchJobConfiguration);
+            var toggleBatchModeJob = new ToggleBatchModeJob(applicationState, batchJobFactory, batchJobConfiguration);
 
             // Disable is the default text, used when the configuration is null.
             string DetailsString = "JobSet.ToggleBatchMode.Disable";
@@ -41,7 +41,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
 
             Details = DetailsString ?? ""; 
             Details2 = Details2String ?? ""; 
-            AddJob(SendCommandJob);
+            AddJob(toggleBatchModeJob);
         }
     }
 }

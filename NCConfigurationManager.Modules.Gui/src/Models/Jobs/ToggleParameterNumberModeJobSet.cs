@@ -8,7 +8,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
         public ToggleParameterNumberModeJobSet(IApplicationState applicationState) : base("JobSet.ToggleParameterNumberMode")
         {
             
-            var getInfoJob = new ToggleParameterNumberModeJob(applicationState);
+            var toggleParameterNumberModeJob = new ToggleParameterNumberModeJob(applicationState);
 
             // The details text is picked now, from the state before the toggle runs, so it names
             // the change the job will make.
@@ -26,7 +26,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
             }
 
             Details = DetailsString ?? ""; 
-            AddJob(getInfoJob);
+            AddJob(toggleParameterNumberModeJob);
         }
     }
 }

@@ -105,7 +105,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
 
             internal static DeepSleepModeConfiguration GetConfigurationForProduct(ProductsEnum productType)
             {
-                DeepSleepModeConfiguration product = null;
+                DeepSleepModeConfiguration configuration = null;
                 switch (productType)
                 {
                     case ProductsEnum.S85:
@@ -113,18 +113,18 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
                     case ProductsEnum.S87L:
                     case ProductsEnum.B80A:
                     case ProductsEnum.B81:
-                        product = new DeepSleepModeConfiguration(27, 168); //0A8h
+                        configuration = new DeepSleepModeConfiguration(27, 168); //0A8h
                         break;
 
                     case ProductsEnum.RAC80:
-                        product = new DeepSleepModeConfiguration(40, 2);
+                        configuration = new DeepSleepModeConfiguration(40, 2);
                         break;
 
                     // Any other product returns null, which the job treats as nothing to write.
                     default:
                         break;
                 }
-                return product;
+                return configuration;
             }
         }
     }
