@@ -26,9 +26,7 @@ namespace NCConfigurationManager.Modules.Gui.Services
                 InitialDirectory = GetFolder(initialDirectory)
             };
 
-            string fileName = GetFilenameFromFileDialog(saveFileDialog);
-
-            return fileName;
+            return GetFilenameFromFileDialog(saveFileDialog);
         }
 
         public string GetOpenedFileName(string filter, string initialDirectory = null)
@@ -39,9 +37,7 @@ namespace NCConfigurationManager.Modules.Gui.Services
                 InitialDirectory = GetFolder(initialDirectory)
             };
 
-            string fileName = GetFilenameFromFileDialog(openFileDialog);
-
-            return fileName;
+            return GetFilenameFromFileDialog(openFileDialog);
         }
 
         /// <summary>

@@ -68,11 +68,11 @@ namespace NCConfigurationManager.Modules.Gui.Validators
             }
             catch (FormatException)
             {
-                return new ValidationResult(false, $"Parameters.InvalidInput.Format.Constraint");
+                return new ValidationResult(false, "Parameters.InvalidInput.Format.Constraint");
             }
             catch (Exception ex)
             {
-                return new ValidationResult(false, $"{ex.Message}");
+                return new ValidationResult(false, ex.Message);
             }
 
             return result;

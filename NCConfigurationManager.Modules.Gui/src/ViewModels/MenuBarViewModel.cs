@@ -110,7 +110,7 @@ namespace NCConfigurationManager.Modules.Gui.ViewModels
 
         private void OnOpenAboutWindow()
         {
-            var aboutWindow = (Window)WindowFactory.CreateAboutWindow();
+            var aboutWindow = WindowFactory.CreateAboutWindow();
             // Owning the dialog by the main window keeps it centred on and above the application
             // while it is modal.
             aboutWindow.Owner = Application.Current.MainWindow;

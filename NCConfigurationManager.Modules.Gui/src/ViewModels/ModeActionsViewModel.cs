@@ -7,7 +7,6 @@ using Prism.Commands;
 using Prism.Mvvm;
 using System;
 using System.ComponentModel;
-using System.Windows;
 using System.Windows.Input;
 using NCConfigurationManager.Modules.Common.Models.Parameters;
 using NCConfigurationManager.Modules.Common.Services;
@@ -206,7 +205,7 @@ public class ModeActionsViewModel : BindableBase
     private void OnOpenProgrammerShellWindow()
     {
         // The owner is the main window so that the shell stays above it and closes with it.
-        var programmerShellWindow = (Window)_windowFactory.CreateProgrammerShellWindow();
+        var programmerShellWindow = _windowFactory.CreateProgrammerShellWindow();
         programmerShellWindow.Owner = System.Windows.Application.Current.MainWindow;
         // The flag is set before Show so that the command is already disabled if a second click is
         // processed while the window is opening.

@@ -170,7 +170,7 @@ public class ProgrammerSelectorViewModel : BindableBase
         IsProgrammerActionInProgress = true;
 
         // Status holds a localization key rather than display text.
-        ApplicationState.Status = $"ApplicationStatus.RefreshingComPorts";
+        ApplicationState.Status = "ApplicationStatus.RefreshingComPorts";
 
         // If this throws, the flag is never cleared and programmer commands stay disabled.
         var programmerNames = await _rd2sProgrammerManager.GetSerialPortNamesAsync();
@@ -188,7 +188,7 @@ public class ProgrammerSelectorViewModel : BindableBase
             }
 
             IsProgrammerActionInProgress = false;
-            ApplicationState.Status = $"ApplicationStatus.Ready";
+            ApplicationState.Status = "ApplicationStatus.Ready";
         };
 
         if (Application.Current.Dispatcher.CheckAccess())

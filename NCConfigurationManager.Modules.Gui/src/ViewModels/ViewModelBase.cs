@@ -23,7 +23,7 @@ namespace NCConfigurationManager.Modules.Gui.ViewModels
         {
             // This callback runs whenever a property's errors change. It raises ErrorsChanged for
             // that property and refreshes HasErrors so bound indicators update.
-            _errorsContainer = _errorsContainer = new ErrorsContainer<ValidationResult>(propertyName =>
+            _errorsContainer = new ErrorsContainer<ValidationResult>(propertyName =>
             {
                 OnErrorsChanged(propertyName);
                 RaisePropertyChanged(nameof(HasErrors));

@@ -193,7 +193,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.BatchJobs
             ParameterSet GetDeviceInfoParameterSet(RD2SInfo result)
             {
                 return ParameterSet.FromDefinition(_applicationState.ParameterDefinitionSet,
-                    ((RD2SParameters)result).Parameters, null);
+                    result.Parameters, null);
             }
 
             if (IsRunning)
@@ -240,8 +240,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.BatchJobs
         {
             // This runs the blocking loop on a thread-pool task. Property changes are then raised
             // from that thread.
-            var t = Task.Factory.StartNew(() => { Start(); });
-            return t;
+            return Task.Factory.StartNew(() => { Start(); });
         }
 
         /// <summary>

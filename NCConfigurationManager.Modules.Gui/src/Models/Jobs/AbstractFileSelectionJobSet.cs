@@ -15,13 +15,11 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
              Func<string> getFileNameMethod)
             : base(translationKey)
         {
-            string tempSelectedFilePath = getFileNameMethod();
-
-            SelectedFilePath = tempSelectedFilePath;
+            SelectedFilePath = getFileNameMethod();
 
             if (HasValidFile)
             {
-                Details = Path.GetFileName(tempSelectedFilePath);
+                Details = Path.GetFileName(SelectedFilePath);
             }
             else
             {

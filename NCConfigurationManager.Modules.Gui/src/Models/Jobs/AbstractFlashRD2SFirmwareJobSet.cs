@@ -25,10 +25,8 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
             // Notifications follow the overall job set status, so they fire once for the whole
             // sequence, not per job.
             StatusChanged += StatusChangedCallback;
-            IJob[] dependencies = null;
-
             // The dependencies returned by the load step make the flash job wait for it.
-            dependencies = JobSetCreationJobsHelper.AddLoadFirmwareOnProgrammerJob(this, applicationState, config);
+            IJob[] dependencies = JobSetCreationJobsHelper.AddLoadFirmwareOnProgrammerJob(this, applicationState, config);
             JobSetCreationJobsHelper.AddFlashRD2SFirmwareJob(this, applicationState, deviceUniqueId, config, dependencies);
         }
 

@@ -32,9 +32,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
 
             // Clears warnings from a previous operation before new jobs can set them.
             _applicationState.WarningInformations = null;
-            IJob[] dependencies = null;
-
-            dependencies = JobSetCreationJobsHelper.AddGetInfoAddressedJob(this, _applicationState, _deviceUniqueId);
+            IJob[] dependencies = JobSetCreationJobsHelper.AddGetInfoAddressedJob(this, _applicationState, _deviceUniqueId);
             dependencies = JobSetCreationJobsHelper.AddAuthenticationJob(this, _applicationState, _deviceUniqueId, dependencies);
             JobSetCreationJobsHelper.AddReadJob(this, _applicationState, _deviceUniqueId, dependencies);
         }

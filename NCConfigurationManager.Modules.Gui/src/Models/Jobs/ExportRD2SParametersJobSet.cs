@@ -1,5 +1,6 @@
 using NCConfigurationManager.Modules.Common.Models.Jobs;
 using NCConfigurationManager.Modules.Common.ParametersImportExport;
+using NCConfigurationManager.Modules.Gui.Constants;
 using NCConfigurationManager.Modules.Gui.Services;
 
 namespace NCConfigurationManager.Modules.Gui.Models.Jobs
@@ -13,7 +14,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
         private readonly INotificationService _notificationService;
 
         public ExportRD2SParametersJobSet(IApplicationState applicationState, IExportImportService exportImportService, INotificationService notificationService, IFileNameWindowSelection filenameWindowSelection) :
-            base("JobSet.ExportRD2SParameters", filenameWindowSelection, "NCCM file(*.n2cma)|*.n2cma")
+            base("JobSet.ExportRD2SParameters", filenameWindowSelection, ParametersFileConstants.FileSelectorFilter)
             
         {
             _notificationService = notificationService;            

@@ -1,3 +1,4 @@
+using NCConfigurationManager.Modules.Gui.Constants;
 using NCConfigurationManager.Modules.Gui.Services;
 
 namespace NCConfigurationManager.Modules.Gui.Models.Jobs
@@ -12,7 +13,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
         private bool HasCompletedWithoutWarning { get; set; } = true;
 
         public ImportRD2SParametersJobSet(IApplicationState applicationState, Common.ParametersImportExport.IExportImportService exportImportService, INotificationService notificationService, IFileNameWindowSelection filenameWindowSelection)
-            : base("JobSet.ImportRD2SParameters", filenameWindowSelection, "NCCM file(*.n2cma)|*.n2cma")
+            : base("JobSet.ImportRD2SParameters", filenameWindowSelection, ParametersFileConstants.FileSelectorFilter)
         {
             _notificationService = notificationService;
 

@@ -1,4 +1,5 @@
 using NCConfigurationManager.Modules.Common.ParametersImportExport;
+using NCConfigurationManager.Modules.Gui.Constants;
 using NCConfigurationManager.Modules.Gui.Models.Jobs.Conditions;
 using NCConfigurationManager.Modules.Gui.Services;
 using System;
@@ -14,7 +15,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
     /// </summary>
     public class OpenReadOnlyViewerRD2SParametersJobSet : AbstractOpenFileSelectionJobSet
     {
-        public OpenReadOnlyViewerRD2SParametersJobSet(IApplicationState applicationState, IExportImportService exportImportService, IWindowFactory windowFactory, INotificationService notificationService, IFileNameWindowSelection filenameWindowSelection) : base("JobSet.ViewRD2SParameters", filenameWindowSelection, "NCCM file(*.n2cma)|*.n2cma")
+        public OpenReadOnlyViewerRD2SParametersJobSet(IApplicationState applicationState, IExportImportService exportImportService, IWindowFactory windowFactory, INotificationService notificationService, IFileNameWindowSelection filenameWindowSelection) : base("JobSet.ViewRD2SParameters", filenameWindowSelection, ParametersFileConstants.FileSelectorFilter)
         {
             if (HasValidFile)
             {
@@ -31,9 +32,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
 
                     applicationState.LastViewedParameterSet = new Common.Models.Parameters.ParameterSet(parametersToDisplay);
 
-                    applicationState.LastViewedParameterSet = new Common.Models.Parameters.ParameterSet(parametersToDisplay);
-
-                    Window parametersWindow = (Window)windowFactory.CreateParametersViewerWindow();
+                    Window parametersWindow = windowFactory.CreateParametersViewerWindow();
                     // Parenting the viewer to the main window keeps it above that window and
                     // closes it along with it.
                     parametersWindow.Owner = Application.Current.MainWindow;

@@ -70,7 +70,7 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
         {
             // Each entry key becomes the device unique id and the value is parsed as a product
             // number; a non-numeric value throws FormatException.
-            return scannedDevices.Devices.ToList().Select(x => new Device(Convert.ToUInt32(x.Key), (NurseCallDeviceDriverDefinitionLib.Models.Definition.ProductsEnum)uint.Parse(x.Value))).ToList();
+            return scannedDevices.Devices.Select(x => new Device(Convert.ToUInt32(x.Key), (NurseCallDeviceDriverDefinitionLib.Models.Definition.ProductsEnum)uint.Parse(x.Value))).ToList();
         }
 
         private void UpdateNearbyDevices(DeviceSet devices)

@@ -64,12 +64,6 @@ namespace NCConfigurationManager.Modules.Gui.Models.Jobs
                     {
                         { deepSleepModeConfiguration.ParameterNumber, deepSleepModeConfiguration.ParameterValue }
                     };
-                // Built but never passed to the command; only parametersIdValue is written.
-                List<Parameter> parametersDefinitions = new List<Parameter>
-                    {
-                        parameter
-                    };
-
                 RD2SCommand command = new WriteCommand(_applicationState.RD2SProgrammer, _deviceUniqueId, new RD2SParameters(parametersIdValue));
 
                 command.Execute();
