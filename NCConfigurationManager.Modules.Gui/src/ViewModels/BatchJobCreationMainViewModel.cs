@@ -6,6 +6,7 @@ using NCConfigurationManager.Modules.Gui.Models.BatchJobs;
 using NCConfigurationManager.Modules.Gui.ViewModels.LocalizationModels;
 using NCConfigurationManager.Modules.Localization.Models;
 using NCConfigurationManager.Modules.Localization.Services;
+using NurseCallDeviceDriverDefinitionLib.Models.Definition;
 using Prism.Commands;
 using Prism.Events;
 using System;
@@ -338,7 +339,7 @@ namespace NCConfigurationManager.Modules.Gui.ViewModels
         private void OnCreateBatchJob()
         {
             // When no product is selected, product value 0 is passed.
-            var batchJobConfiguration = new BatchJobConfiguration(SelectedBatchJobType.Value, FirmwareFilePath, SelectedProductType?.Value ?? 0, KeepUserSettings,
+            var batchJobConfiguration = new BatchJobConfiguration(SelectedBatchJobType.Value, FirmwareFilePath, SelectedProductType?.Value ?? ProductsEnum.None, KeepUserSettings,
                 SelectedFirmwareFamily.Key, ApplyDeepSleepModeAfterReflashForRdMode);
             _eventAggregator.GetEvent<CreateBatchJobEvent>().Publish(batchJobConfiguration);
         }

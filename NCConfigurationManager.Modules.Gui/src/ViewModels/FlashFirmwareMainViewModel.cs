@@ -327,7 +327,7 @@ namespace NCConfigurationManager.Modules.Gui.ViewModels
         {
             if (SelectedFirmwareFlashType != null)
             {
-                ShowKeepUserSettings = SelectedFirmwareFlashType?.Value == FirmwareFlashType.Device ? true : false;
+                ShowKeepUserSettings = SelectedFirmwareFlashType?.Value == FirmwareFlashType.Device;
             }
             else
             {
