@@ -33,7 +33,7 @@ namespace NCConfigurationManager.Modules.Common.Models.Parameters
             {
                 // Parameter "4" holds the product type as an unsigned number. Parsing throws if it
                 // is not numeric.
-                var productTypeParameter = GetParameterForId("4");
+                var productTypeParameter = GetParameterForId(DeviceParametersId.ProductType);
 
                 if (productTypeParameter == null)
                 {
@@ -50,7 +50,7 @@ namespace NCConfigurationManager.Modules.Common.Models.Parameters
             {
                 // Parameter "1" holds the device id. When it is absent the id is 0, and
                 // ProductionDate then returns null.
-                var deviceIdParameter = GetParameterForId("1");
+                var deviceIdParameter = GetParameterForId(DeviceParametersId.UniqueId);
 
                 if (deviceIdParameter == null)
                 {
@@ -65,7 +65,7 @@ namespace NCConfigurationManager.Modules.Common.Models.Parameters
         {
             get
             {
-                var hardwareRevisionParameter = GetParameterForId("5");
+                var hardwareRevisionParameter = GetParameterForId(DeviceParametersId.HardwareRevision);
 
                 if (hardwareRevisionParameter == null)
                 {
@@ -82,7 +82,7 @@ namespace NCConfigurationManager.Modules.Common.Models.Parameters
             {
                 // Parameter "25" holds the raw battery byte, including the low-battery flag that
                 // BatteryLevel splits off.
-                var batteryLevelParam = GetParameterForId("25");
+                var batteryLevelParam = GetParameterForId(DeviceParametersId.Battery);
 
                 if (batteryLevelParam == null)
                 {
@@ -99,7 +99,7 @@ namespace NCConfigurationManager.Modules.Common.Models.Parameters
             {
                 // The cast to StringParameter yields null when the "FW" parameter has another
                 // type, which is treated the same as missing.
-                var fwparameter = GetParameterForId<StringParameter>("FW");
+                var fwparameter = GetParameterForId<StringParameter>(DeviceParametersId.Firmware);
 
                 if (fwparameter == null)
                 {
@@ -115,7 +115,7 @@ namespace NCConfigurationManager.Modules.Common.Models.Parameters
         {
             get
             {
-                var cmiParameter = GetParameterForId<StringParameter>("CMI");
+                var cmiParameter = GetParameterForId<StringParameter>(DeviceParametersId.CMI);
 
                 if (cmiParameter == null)
                 {

@@ -52,7 +52,7 @@ namespace NCConfigurationManager.Modules.Common.Models.Parameters
         /// </summary>
         public static ParameterSet WithProductType(this ParameterSet parameterSet, ProductsEnum productType)
         {
-            var productTypeParameter = parameterSet.GetParameterForId("4");
+            var productTypeParameter = parameterSet.GetParameterForId(DeviceParametersId.ProductType);
             productTypeParameter?.SetValue(((uint)productType).ToString());
             return parameterSet;
         }
@@ -63,7 +63,7 @@ namespace NCConfigurationManager.Modules.Common.Models.Parameters
         /// </summary>
         public static ParameterSet WithId(this ParameterSet parameterSet, uint id)
         {
-            var deviceInfoParameter = parameterSet.GetParameterForId("1");
+            var deviceInfoParameter = parameterSet.GetParameterForId(DeviceParametersId.UniqueId);
             deviceInfoParameter?.SetValue(id.ToString());
             return parameterSet;
         }
